@@ -1,0 +1,17 @@
+using ColorButton;
+
+
+using System.Security.Cryptography;
+
+
+
+
+
+
+
+using System.Net.Sockets;
+
+
+namespace WCE_CHAdeMO
+{
+}
