@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Net.Sockets;
-using j2534;
 
 using System.Xml;                           // para el tema de XML*
 

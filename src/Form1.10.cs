@@ -9,7 +9,6 @@ namespace WCE_CHAdeMO
     using OpenNETCF.Net.NetworkInformation;
     using System.Drawing;
     using Microsoft.Win32;
-    using OpenNETCF.Configuration;
     using System.Resources;
     using System.Xml.Serialization;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using CanPort;
 using System.Threading;
 using PPCC.ColorButton;
 using OpenNETCF.Net;

@@ -3,14 +3,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using FS.NetDCU.CanPort;
+using static FS.NetDCU.CanPort;
 using System.Xml; // XML
 using System.Xml.Serialization;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
 using OpenNETCF.Net;
-using ColorButton;
 using WCE_AutoUpdate_DLL;
 
 #endregion
@@ -733,6 +732,30 @@ namespace WCE_CHAdeMO
     {
         public ushort VdcLinkMin;
     }
+
+    // idCAN de los mensajes CCS --> CH que lee CAN1_RX_CCS
+    public static class RxMSG_ccs
+    {
+        public const ushort H001 = 0x0001;
+        public const ushort H002 = 0x0002;
+        public const ushort H003 = 0x0003;
+        public const ushort H004 = 0x0004;
+        public const ushort H005 = 0x0005;
+        public const ushort H006 = 0x0006;
+        public const ushort H007 = 0x0007;
+        public const ushort H008 = 0x0008;
+        public const ushort H009 = 0x0009;
+        public const ushort H00A = 0x000A;
+        public const ushort H045 = 0x0045;
+    }
+
+    // Posicion de cada dato en los 8 bytes de los mensajes CCS --> CH
+    public enum H_001 { flag1 = 0, flag2 = 1, Io = 3, fpgaVersion = 4, Vo_H = 5, Vo_L = 6, uCVersion = 7 }
+    public enum H_003 { Last = 7 }
+    public enum H_004 { _07 = 0, _12 = 1, _23 = 2, _34 = 3, _45 = 4, _46 = 5, _56 = 6, _67 = 7 }
+    public enum H_006 { Po1 = 0, Po2 = 1, Vdc1 = 2, Vdc2 = 3, Ta1 = 4, Ta2 = 5, Ta3 = 6, Ta4 = 7 }
+    public enum H_007 { Vo1 = 0, Vo2 = 1 }
+    public enum H_045 { Ta1 = 0, Ta2 = 1, Ta3 = 2, Ta4 = 3 }
 
     public class KEEPALIVE
     {

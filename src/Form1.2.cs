@@ -9,7 +9,6 @@ using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
 using OpenNETCF.Net;
-using OpenNETCF.Net.Cellular;
 
 using System.Xml.Serialization;
 using PPCC;
@@ -175,6 +174,7 @@ namespace WCE_CHAdeMO
         {
 
             InitializeComponent();
+            CrearHandles(this);
 
             //set the Version Label in the WindowForm
             verSWActual = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
@@ -190,7 +190,7 @@ namespace WCE_CHAdeMO
             InicializarMatricesControles();
 
             // Text storage is a 200 × 25 grid of strings.
-            MultitxtArray = Array.CreateInstance(typeof(String), new int[] { 200, 25}); //valores iniciales de previsiõn de globos.....
+            MultitxtArray = (string[,])Array.CreateInstance(typeof(String), new int[] { 200, 25}); //valores iniciales de previsiõn de globos.....
 
 
             Lang_button1.Click += (sender, e) => Language_button_Click(sender, e, true);
@@ -401,6 +401,16 @@ namespace WCE_CHAdeMO
         private void SaveFile_ConfiGen()
         {
             ConfigGen.SaveXML2Disk("\\FFSDISK\\Program Files\\WCE_CHAdeMO\\ConfigGen.xml", ConfigGen);
+        }
+
+        /// <summary>
+        /// En WCE cada control crea su ventana al construirse; los hilos y timers hacen BeginInvoke
+        /// sobre controles de pantallas ocultas, que sin ventana no lo admiten.
+        /// </summary>
+        public static void CrearHandles(Control control)
+        {
+            IntPtr handle = control.Handle;
+            foreach (Control hijo in control.Controls) CrearHandles(hijo);
         }
 
         private void LoadImageResources()

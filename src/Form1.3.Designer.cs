@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using PPCC.ColorButton;
 using OpenNETCF.Net;
-using CanPort;
 
 namespace WCE_CHAdeMO
 {
@@ -144,11 +143,11 @@ namespace WCE_CHAdeMO
             // tP_Selecc
             // 
             this.tP_Selecc.Controls.Add(this.l_Tdeseado);
-            this.tP_Selecc.Controls.Add(this.sliderGALMEVIK_SocLimit);
+            this.tP_Selecc.Controls.Add(this.sliderJLP_SocLimit);
             this.tP_Selecc.Controls.Add(this.l_SOCdeseado);
-            this.tP_Selecc.Controls.Add(this.sliderGALMEVIK_TimeLimit);
-            this.tP_Selecc.Controls.Add(this.prgBarGALMEVIK_TimeLimit);
-            this.tP_Selecc.Controls.Add(this.prgBarGALMEVIK_SocLimit);
+            this.tP_Selecc.Controls.Add(this.sliderJLP_TimeLimit);
+            this.tP_Selecc.Controls.Add(this.prgBarJLP_TimeLimit);
+            this.tP_Selecc.Controls.Add(this.prgBarJLP_SocLimit);
             this.tP_Selecc.Controls.Add(this.cb_AceptIni);
             this.tP_Selecc.Controls.Add(this.colB_TimeLimit);
             this.tP_Selecc.Controls.Add(this.colB_SoCLimit);
@@ -190,22 +189,22 @@ namespace WCE_CHAdeMO
             this.l_SOCdeseado.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.l_SOCdeseado.Visible = false;
             // 
-            // sliderGALMEVIK_TimeLimit
+            // sliderJLP_TimeLimit
             // 
-            this.sliderGALMEVIK_TimeLimit.Image = ((System.Drawing.Image) (resources.GetObject("sliderGALMEVIK_TimeLimit.Image")));
-            this.sliderGALMEVIK_TimeLimit.Location = new System.Drawing.Point(561, 327);
-            this.sliderGALMEVIK_TimeLimit.Name = "sliderGALMEVIK_TimeLimit";
-            this.sliderGALMEVIK_TimeLimit.Size = new System.Drawing.Size(70, 70);
-            this.sliderGALMEVIK_TimeLimit.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.sliderGALMEVIK_TimeLimit.MouseMove += new System.Windows.Forms.MouseEventHandler(this.sliderGALMEVIK_TimeLimit_MouseMove);
+            this.sliderJLP_TimeLimit.Image = ((System.Drawing.Image) (resources.GetObject("sliderJLP_TimeLimit.Image")));
+            this.sliderJLP_TimeLimit.Location = new System.Drawing.Point(561, 327);
+            this.sliderJLP_TimeLimit.Name = "sliderJLP_TimeLimit";
+            this.sliderJLP_TimeLimit.Size = new System.Drawing.Size(70, 70);
+            this.sliderJLP_TimeLimit.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.sliderJLP_TimeLimit.MouseMove += new System.Windows.Forms.MouseEventHandler(this.sliderJLP_TimeLimit_MouseMove);
             // 
-            // prgBarGALMEVIK_TimeLimit
+            // prgBarJLP_TimeLimit
             // 
-            this.prgBarGALMEVIK_TimeLimit.Location = new System.Drawing.Point(294, 346);
-            this.prgBarGALMEVIK_TimeLimit.Maximum = 332;
-            this.prgBarGALMEVIK_TimeLimit.Name = "prgBarGALMEVIK_TimeLimit";
-            this.prgBarGALMEVIK_TimeLimit.Size = new System.Drawing.Size(331, 26);
-            this.prgBarGALMEVIK_TimeLimit.Visible = false;
+            this.prgBarJLP_TimeLimit.Location = new System.Drawing.Point(294, 346);
+            this.prgBarJLP_TimeLimit.Maximum = 332;
+            this.prgBarJLP_TimeLimit.Name = "prgBarJLP_TimeLimit";
+            this.prgBarJLP_TimeLimit.Size = new System.Drawing.Size(331, 26);
+            this.prgBarJLP_TimeLimit.Visible = false;
             // 
             // cb_AceptIni
             // 

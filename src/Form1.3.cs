@@ -6,9 +6,7 @@ using System.Threading;
 using System.Drawing.Imaging;
 using OpenNETCF.Threading;
 using OpenNETCF.Net;
-using OpenNETCF.Net.Ras;
 using OpenNETCF.Net.NetworkInformation;
-using OpenNETCF.IO;
 
 
 

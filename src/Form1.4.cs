@@ -7,9 +7,7 @@ using System.Media; // para sound player
 
 using Microsoft.Win32; // registry keys
 
-using Quararel.Can;
 
-using wceautoupdate;
 
 namespace WCE_CHAdeMO
 {
@@ -257,13 +255,13 @@ namespace WCE_CHAdeMO
 				picB_Conex.Image = bmpInstrON[0];
 				picB_Desconex.Image = bmpInstrOFF[0];
 				imagenumON = imagenumOFF = 0;
-				sliderGALMEVIK_SocLimit.Location = new Point(561, 222);
-				prgBarGALMEVIK_SocLimit.Value = prgBarGALMEVIK_SocLimit.Maximum;
+				sliderJLP_SocLimit.Location = new Point(561, 222);
+				prgBarJLP_SocLimit.Value = prgBarJLP_SocLimit.Maximum;
 				SoC_Deseado = Limite.SocMax;
 				l_SOCdeseado.Location = new Point(566, 205);
 				l_SOCdeseado.Text = "SOC: "+SoC_Deseado+"%";
-				sliderGALMEVIK_TimeLimit.Location = new Point(561, 327);
-				prgBarGALMEVIK_TimeLimit.Value = prgBarGALMEVIK_TimeLimit.Maximum;
+				sliderJLP_TimeLimit.Location = new Point(561, 327);
+				prgBarJLP_TimeLimit.Value = prgBarJLP_TimeLimit.Maximum;
 				T_Deseado = 30;
 				l_Tdeseado.Location = new Point(566, 310);
 				l_Tdeseado.Text = T_Deseado+" min";

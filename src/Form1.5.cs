@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using WCE_AutoUpdate_DLL;
 
 using OpenNETCF.Net;
-using OpenNETCF.Net.Ras;
 
 /*
  * Contains the code for the main form, and associated functions and threads.

@@ -14,14 +14,11 @@ using System.IO.Ports;
 
 using System.Net; // Para IP column
 
-using FS.NetDCU.CanPort;
+using static FS.NetDCU.CanPort;
 
 using OpenNETCF.Net;
-using OpenNETCF.Net.Ras;
 
-using FSChademoLib;
 
-using WCE_CHAdeMO.Properties;
 
 
 namespace WCE_CHAdeMO

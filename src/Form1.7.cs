@@ -16,7 +16,6 @@ using PPCC;
 using OpenNETCF;
 using OpenNETCF.Threading;
 
-using WCE_AutoUpdate;
 
 using OpenNETCF.Net;
 using OpenNETCF.Net.NetworkInformation;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using FS.NetDCU;
-using FS.NetDCU.CanPort;
+using static FS.NetDCU.CanPort;
 using System.Net.Sockets;
 
 namespace WCE_CHAdeMO
@@ -517,7 +517,7 @@ namespace WCE_CHAdeMO
                     // the charger's measured output current (Io). A change in Ireq or a gap of
                     // more than 12 starts a settle window. Example: Ireq 100 and Io 85 give a gap
                     // of 15, so the window opens and IreqAnterior becomes 100.
-                    if (((EV_CANmsg.H102_fromEV.Ireq - IreqAnterior != 0) && !CompareIs) || GALMEVIKAbs(EV_CANmsg.H102_fromEV.Ireq, IreqAnterior) > 12 || (GALMEVIKAbs(EV_CANmsg.H102_fromEV.Ireq, CCS_CANmsg.H001_fromCCS.Io) > 12 && !CompareIs))
+                    if (((EV_CANmsg.H102_fromEV.Ireq - IreqAnterior != 0) && !CompareIs) || JLPAbs(EV_CANmsg.H102_fromEV.Ireq, IreqAnterior) > 12 || (JLPAbs(EV_CANmsg.H102_fromEV.Ireq, CCS_CANmsg.H001_fromCCS.Io) > 12 && !CompareIs))
                     {
                         CompareIs = true;
                         timeoutIs = ticstime2;
@@ -530,7 +530,7 @@ namespace WCE_CHAdeMO
                     // cleared and monitoring continues.
                     if (CompareIs && (ticstime2 > timeoutIs + 4))
                     {
-                        if (GALMEVIKAbs(CCS_CANmsg.H001_fromCCS.Io, EV_CANmsg.H102_fromEV.Ireq) > 12)
+                        if (JLPAbs(CCS_CANmsg.H001_fromCCS.Io, EV_CANmsg.H102_fromEV.Ireq) > 12)
                         {
                             CompareIs = false;
                             IreqAnterior = 0;
@@ -820,11 +820,11 @@ namespace WCE_CHAdeMO
             // chosen limit can end the charge.
             T_Deseado = Limite.TimeMax;
 
-            panel_SOClimit.Visible = false; l_SOCdeseado.Visible = false; prgBarGALMEVIK_SocLimit.Visible = false;
-            sliderGALMEVIK_SocLimit.Visible = false;
+            panel_SOClimit.Visible = false; l_SOCdeseado.Visible = false; prgBarJLP_SocLimit.Visible = false;
+            sliderJLP_SocLimit.Visible = false;
 
-            panel_Timelimit.Visible = false; l_Tdeseado.Visible = false; prgBarGALMEVIK_TimeLimit.Visible = false;
-            sliderGALMEVIK_TimeLimit.Visible = false;
+            panel_Timelimit.Visible = false; l_Tdeseado.Visible = false; prgBarJLP_TimeLimit.Visible = false;
+            sliderJLP_TimeLimit.Visible = false;
         }
 
         private void colB_SoCLimit_Click(object sender, EventArgs e)
@@ -836,11 +836,11 @@ namespace WCE_CHAdeMO
             //Default value time
             T_Deseado = Limite.TimeMax;
 
-            panel_Timelimit.Visible = false; l_Tdeseado.Visible = false; prgBarGALMEVIK_TimeLimit.Visible = false; 
-            sliderGALMEVIK_TimeLimit.Visible = false;
+            panel_Timelimit.Visible = false; l_Tdeseado.Visible = false; prgBarJLP_TimeLimit.Visible = false; 
+            sliderJLP_TimeLimit.Visible = false;
 
-            panel_SOClimit.Visible = true; l_SOCdeseado.Visible = true; prgBarGALMEVIK_SocLimit.Visible = true; 
-            sliderGALMEVIK_SocLimit.Visible = true;
+            panel_SOClimit.Visible = true; l_SOCdeseado.Visible = true; prgBarJLP_SocLimit.Visible = true; 
+            sliderJLP_SocLimit.Visible = true;
         }
 
         private void colB_TimeLimit_Click(object sender, EventArgs e)
@@ -852,11 +852,11 @@ namespace WCE_CHAdeMO
             //Default value soc
             SoC_Deseado = Limite.SocMax;
 
-            panel_SOClimit.Visible = false; l_SOCdeseado.Visible = false; prgBarGALMEVIK_SocLimit.Visible = false; 
-            sliderGALMEVIK_SocLimit.Visible = false;
+            panel_SOClimit.Visible = false; l_SOCdeseado.Visible = false; prgBarJLP_SocLimit.Visible = false; 
+            sliderJLP_SocLimit.Visible = false;
 
-            panel_Timelimit.Visible = true; l_Tdeseado.Visible = true; prgBarGALMEVIK_TimeLimit.Visible = true; 
-            sliderGALMEVIK_TimeLimit.Visible = true;
+            panel_Timelimit.Visible = true; l_Tdeseado.Visible = true; prgBarJLP_TimeLimit.Visible = true; 
+            sliderJLP_TimeLimit.Visible = true;
         }
         #endregion
     }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using RFIDDebugCF;
 using System.Xml;
 using System.Reflection;
 using System.Diagnostics;

@@ -200,7 +200,7 @@ namespace WCE_CHAdeMO
 
 
 
-        public System.Array MultitxtArray;
+        public string[,] MultitxtArray;
         /// <summary>
         /// This is a native window handle. IntPtr.Zero means no handle has been obtained.
         /// </summary>
@@ -671,28 +671,6 @@ namespace WCE_CHAdeMO
         #endregion
 
         /// <summary>
-        /// Sequential layout keeps the eight 16-bit fields in the same order and size as the native
-        /// SYSTEMTIME structure. Reordering, adding or widening a field would shift every later
-        /// value passed to or from coredll.
-        /// </summary>
-        [StructLayout(LayoutKind.Sequential)]
-        public struct SYSTEMTIME
-        {
-            /// <summary>
-            /// Each field holds a native WORD. Calendar values such as a year fit easily in a
-            /// short.
-            /// </summary>
-            public short Year;
-            public short Month;
-            public short DayOfWeek;
-            public short Day;
-            public short Hour;
-            public short Minute;
-            public short Second;
-            public short Millisecond;
-        }
-
-        /// <summary>
         /// GetLocalTime fills the structure in place, so it is passed by ref. coredll.dll is the
         /// Windows CE system library, so this import only resolves on that platform.
         /// </summary>
@@ -706,17 +684,6 @@ namespace WCE_CHAdeMO
         /// </summary>
         [DllImport("coredll.dll", EntryPoint = "SetLocalTime", SetLastError = true)]
         public static extern bool WinCESetLocalTime(ref SYSTEMTIME st);
-
-        /// <summary>
-        /// Sequential layout places X before Y, matching the order in which the native call writes
-        /// the two coordinates.
-        /// </summary>
-        [StructLayout(LayoutKind.Sequential)]
-        public struct POINT
-        {
-            public UInt32 X;
-            public UInt32 Y;
-        };
 
         /// <summary>
         /// The position comes back through the out parameter. The Boolean result says whether

@@ -286,8 +286,6 @@ namespace WCE_CHAdeMO
             panel14.Visible = false;
         }
 
-        private delegate void SetColorLabelInfo(string color);
-        private delegate void SetTextoLabelInfo(string Txt);
 
         public void PanelLabelInfo16(string Texto)
         {

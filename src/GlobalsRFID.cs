@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Text;
-using OpenNETCF.Net.Ras;
 using OpenNETCF.Net;
 using System.IO.Ports;
 using Microsoft.Win32;

@@ -1,5 +1,4 @@
 using System;
-using ColorButton;
 
 
 using System.Security.Cryptography;

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using ColorButton;
 
 
 using System.Security.Cryptography;

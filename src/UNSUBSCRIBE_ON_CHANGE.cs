@@ -4,7 +4,6 @@ using System.IO;
 
 using System.Windows.Forms;
 using System.Net.Sockets;
-using j2534;
 using System.Threading;
 
 using System.Xml;                           // para el tema de XML*

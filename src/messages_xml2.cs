@@ -1,4 +1,3 @@
-using ColorButton;
 
 
 using System.Security.Cryptography;
