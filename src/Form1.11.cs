@@ -308,9 +308,9 @@ namespace WCE_CHAdeMO
 
             try { SR = new StreamReader(route); }
             catch (Exception) { MessageBox.Show("ini FILE not found"); if (SR != null) SR.Close(); return "CUSTOM"; }
-            // Lines are skipped up to the [TEXT_PT] section header; if it is absent, temp ends as
-            // null and the Split below throws, giving CUSTOM.
-            do { temp = SR.ReadLine(); } while (temp != null && temp != "[TEXT_PT]");
+            // Lines are skipped up to the [TEXT_CUSTOM] section header; if it is absent, temp ends
+            // as null and the Split below throws, giving CUSTOM.
+            do { temp = SR.ReadLine(); } while (temp != null && temp != "[TEXT_CUSTOM]");
             try
             {
                 temp = SR.ReadLine();

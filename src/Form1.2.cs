@@ -207,7 +207,6 @@ namespace WCE_CHAdeMO
                 // Spanish is loaded at startup. A failure here is recorded in Error_LANG_INI_file
                 // instead of stopping the form.
                 Language_button_Click(this.Lang_button2, null, false);
-                Error_LANG_INI_file = false;
             }
             catch
             {

@@ -231,7 +231,9 @@ namespace WCE_CHAdeMO
             this.Controls.Add(this.p_BarraIngen);
             this.Controls.Add(this.tabC_CH);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "Form1";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "WCE_CHAdeMO";
             this.tabC_ING.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace WCE_CHAdeMO
@@ -12,8 +13,21 @@ namespace WCE_CHAdeMO
         static void Main()
         {
             // Runs the main form's message loop until that form is closed.
-            Application.Run(new Form1());
+            Application.Run(Arrancar());
 
+        }
+
+        /// <summary>
+        /// Crea la consola del servidor central (Form1.f2) antes que nada escriba en ella, el
+        /// formulario principal, y arranca en segundo plano la conexion con el servidor.
+        /// </summary>
+        internal static Form1 Arrancar()
+        {
+            Form1.f2 = new Form2();
+            Form1.CrearHandles(Form1.f2);
+            Form1 principal = new Form1();
+            new Thread(principal.Iniciar_Cargador) { IsBackground = true }.Start();
+            return principal;
         }
     }
 }

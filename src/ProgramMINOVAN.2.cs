@@ -108,6 +108,7 @@ namespace WCE_CHAdeMO
                     Thread.Sleep(2000);
                     c.Iniciar_hilo_de_Keep_Alive();
                 }
+                else Thread.Sleep(1000);    // un intento por segundo: un rechazo inmediato no inunda de avisos la consola
             }
 
             
