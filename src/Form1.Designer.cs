@@ -834,7 +834,7 @@ namespace WCE_CHAdeMO
             this.b_MINOVAN.Size = new Size(98, 30);
             this.b_MINOVAN.TabIndex = 588;
             this.b_MINOVAN.Text = "MINOVAN";
-            this.b_MINOVAN.Visible = false;
+            this.b_MINOVAN.Visible = true;
             this.b_MINOVAN.Click += new EventHandler(this.b_MINOVAN_Click);
             // 
             // panel7
