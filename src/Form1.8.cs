@@ -153,6 +153,9 @@ namespace WCE_CHAdeMO
 
                                                 l_RFIDresult.BeginInvoke(new EventHandler(Worker_RFIDok_User));
                                                 System.Threading.Thread.Sleep(4000);
+                                                // El servidor central autentica la tarjeta leida antes de seguir.
+                                                ProgramMINOVAN.estados.Set_RFID_UID_last_read(GlobalsRFID.UIDTarjeta);
+                                                l_RFIDresult.Invoke(new EventHandler(Worker_RFIDautenticate_MINOVAN));
                                                 tabC_CH.BeginInvoke(new EventHandler(Worker_RFIDpassed_User));
                                             }
                                         }

@@ -760,6 +760,14 @@ namespace WCE_CHAdeMO
         }
 
 
+        private static void LeerPuertoCOM()
+        {
+            while (comPort.IsOpen)
+            {
+                if (comPort.BytesToRead > 0) comPort_DataReceived(comPort, null);
+                else Thread.Sleep(10);
+            }
+        }
         public static bool AbrirPuertoCOM()
         {
             try
@@ -776,6 +784,8 @@ namespace WCE_CHAdeMO
                     comPort.PortName = "COM3:";
                     comPort.DataReceived += new SerialDataReceivedEventHandler(comPort_DataReceived);
                     comPort.Open();
+                    // Mono no lanza DataReceived: este hilo le pasa lo que llega al puerto.
+                    new Thread(LeerPuertoCOM) { IsBackground = true }.Start();
                 }
             }
             catch (Exception)

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WCE_CHAdeMO;
+using Xunit;
+
+namespace WCE_CHAdeMO.Tests
+{
+    [Collection("Programa")]
+    public class IdiomasTests
+    {
+        private readonly Programa p;
+        public IdiomasTests(Programa programa) { p = programa; }
+
+        private Control Boton(string tag)
+        {
+            return Enumerable.Range(1, 6).Select(i => p.Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == tag);
+        }
+
+        private void Pulsar(Control boton)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void UnBotonDeIdiomaPoneLosTextosDeEseIdioma()
+        {
+            Label titulo = p.Campo<Label>("l_TopCondParo"), rfid = p.Campo<Label>("l_RFIDmain");
+            p.Ui(() => Pulsar(Boton("1002")));
+            Assert.Equal("CONDITION  D ARRET", p.Ui(() => titulo.Text));
+            Assert.Equal("PRESENTEZ VOTRE CARTE", p.Ui(() => p.Form.MultitxtArray[Convert.ToInt32(rfid.Tag), 0]));
+            p.Ui(() => Pulsar(Boton("1003")));
+            Assert.Equal("STOPPBEDINGUNG", p.Ui(() => titulo.Text));
+            Assert.Equal("KARTE VORHALTEN", p.Ui(() => p.Form.MultitxtArray[Convert.ToInt32(rfid.Tag), 0]));
+        }
+
+        [Fact]
+        public void ElOrdenDeLosIdiomasSeGuardaYLosBotonesLoSiguen()
+        {
+            string fichero = Programa.Carpeta + "Lang_order.ini";
+            string guardado = File.ReadAllText(fichero);
+            try
+            {
+                ListView lista = p.Campo<ListView>("listView1");
+                Control abajo = p.Campo<Control>("cB_Down_Lang");
+                string[] orden = p.Ui(() =>
+                {
+                    lista.Items[0].Selected = true;
+                    Pulsar(abajo);
+                    return lista.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                });
+                Assert.Equal(new[] { "ENGLISH", "ESPAÑOL" }, orden.Take(2));
+                Assert.Equal(orden, File.ReadAllLines(fichero));
+                Assert.Equal("ENGLISH", p.Ui(() => p.Campo<Control>("Lang_button1").Text));
+                Assert.Equal("1001", p.Ui(() => (string)p.Campo<Control>("Lang_button1").Tag));
+                Assert.Equal("ESPAÑOL", p.Ui(() => p.Campo<Control>("Lang_button2").Text));
+            }
+            finally
+            {
+                File.WriteAllText(fichero, guardado);
+                p.Ui(() => p.Llamar("Lang_File_Read"));
+            }
+        }
+    }
+}
