@@ -16,7 +16,9 @@ namespace WCE_CHAdeMO.Tests
         [Fact]
         public void LasTramasDeLaPlacaDePotenciaLleganASusCampos()
         {
+            Programa.PlacaEnPausa = true;
             using (BusCan ccs = new BusCan(1))
+            try
             {
                 Assert.True(Programa.Esperar(() => Form1.pCAN1_CCS != null), "CID1: not opened");
                 // 0x006: power 0x0C35, DC link 0x0258, temperatures 0x0100 and 0x00FA
@@ -52,6 +54,7 @@ namespace WCE_CHAdeMO.Tests
                 Assert.Equal(500, CCS_CANmsg.H001_fromCCS.Vo);
                 CCS_CANmsg.H003_fromCCS.CH03Resultado = 0;
             }
+            finally { Programa.PlacaEnPausa = false; }
         }
 
         [Fact]

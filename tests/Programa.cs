@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -16,17 +17,44 @@ namespace WCE_CHAdeMO.Tests
     /// <summary>
     /// Starts the program as Program.Main does (Program.Arrancar on a UI thread running
     /// Application.Run), once for all the tests, with the shipped data files installed where the
-    /// program reads them (the same folder start.sh fills).
+    /// program reads them (the same folder start.sh fills), the RFID reader stand-in on COM3: in
+    /// the working folder, and the power board played on CID1: (status and DC link every 200 ms,
+    /// so that the charger is not in fault) until a test pauses it.
     /// </summary>
-    public sealed class Programa
+    public sealed class Programa : IDisposable
     {
         public const string Carpeta = "\\FFSDISK\\Program Files\\WCE_CHAdeMO\\";
+        public const string Tarjeta = "RFID_card";
         public Form1 Form;
         public string PrimeraPantalla;
+        public static volatile bool PlacaEnPausa;
+        private readonly Process lector;
 
         public Programa()
         {
-            Instalar(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "datos"), Carpeta);
+            string aqui = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = aqui;
+            Instalar(Path.Combine(aqui, "datos"), Carpeta);
+            File.Delete(Tarjeta);
+            string raiz = aqui;
+            while (!File.Exists(Path.Combine(raiz, "stubs", "lector_rfid.py"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            lector = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Path.Combine(raiz, "stubs", "lector_rfid.py") + "\" COM3: " + Tarjeta + " > lector_rfid.log 2>&1'") { UseShellExecute = false });
+            Assert.True(Esperar(() => File.Exists("COM3:")), "no RFID reader stand-in");
+            Thread placa = new Thread(() =>
+            {
+                using (BusCan ccs = new BusCan(1, false))
+                    while (true)
+                    {
+                        if (!PlacaEnPausa)
+                        {
+                            ccs.Enviar(0x001, 0, 0, 0, 0, 12, 0, 0, 34);
+                            ccs.Enviar(0x006, 0, 0, 0x02, 0x58, 0, 200, 0, 200);
+                        }
+                        Thread.Sleep(200);
+                    }
+            });
+            placa.IsBackground = true;
+            placa.Start();
             ManualResetEvent listo = new ManualResetEvent(false);
             Thread ui = new Thread(() =>
             {
@@ -40,11 +68,14 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(listo.WaitOne(60000), "the main window did not open");
         }
 
+        public void Dispose() { try { lector.Kill(); } catch (InvalidOperationException) { } }
+
+        /// <summary>The shipped files, as shipped: the tests check the shipped data.</summary>
         private static void Instalar(string origen, string destino)
         {
             Directory.CreateDirectory(destino);
             foreach (string f in Directory.GetFiles(origen))
-                if (!File.Exists(destino + Path.GetFileName(f))) File.Copy(f, destino + Path.GetFileName(f));
+                File.Copy(f, destino + Path.GetFileName(f), true);
             foreach (string d in Directory.GetDirectories(origen))
                 Instalar(d, destino + Path.GetFileName(d) + "\\");
         }
@@ -86,9 +117,9 @@ namespace WCE_CHAdeMO.Tests
         private readonly UdpClient socket;
         private readonly IPEndPoint destino;
 
-        public BusCan(int puerto)
+        public BusCan(int puerto, bool escuchar = true)
         {
-            socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 47000 + 10 * puerto + 1));
+            socket = escuchar ? new UdpClient(new IPEndPoint(IPAddress.Loopback, 47000 + 10 * puerto + 1)) : new UdpClient();
             socket.Client.ReceiveTimeout = 3000;
             destino = new IPEndPoint(IPAddress.Loopback, 47000 + 10 * puerto);
         }

@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using WCE_CHAdeMO;
+using Xunit;
+
+namespace WCE_CHAdeMO.Tests
+{
+    /// <summary>Cards read by the program's own RFID thread through the reader stand-in.</summary>
+    [Collection("Programa")]
+    public class RfidTests
+    {
+        private readonly Programa p;
+        public RfidTests(Programa programa) { p = programa; }
+
+        private static string Cabecera(string id)
+        {
+            return "<command xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' id='" + id + "' timestamp='2026-12-14T10:00:00'>";
+        }
+
+        /// <summary>Chooses Spanish, which starts the wait for a card on the RFID screen.</summary>
+        private void ElegirIdioma()
+        {
+            Control espanol = Enumerable.Range(1, 6).Select(i => p.Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == "1000");
+            p.Ui(() => { p.Campo<TabControl>("tabC_CH").SelectedIndex = 0; p.Llamar("Language_button_Click", espanol, EventArgs.Empty, true); });
+            Assert.True(Programa.Esperar(() => p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex == 1)), "not on the RFID screen: " + p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex) + " etapa " + p.Campo<byte>("EtapaCH") + " ccs " + p.Campo<bool>("bfalloCAN_CCS") + " rfid " + p.Campo<bool>("bNoLectorRFID") + " com " + p.Campo<bool>("bCOM3opentError") + " lang " + p.Campo<bool>("bSelectedLanguage"));
+        }
+
+        private static void Presentar(string tarjeta)
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(raiz, "stubs", "tarjetas"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            File.Copy(Path.Combine(raiz, "stubs", "tarjetas", tarjeta), Programa.Tarjeta, true);
+        }
+
+        [Fact]
+        public void UnaTarjetaDeUsuarioReservaElImporteYSeAutenticaEnElServidor()
+        {
+            TcpListener servidor = new TcpListener(IPAddress.Loopback, 8282);
+            servidor.Start();
+            try
+            {
+                Assert.True(Programa.Esperar(servidor.Pending, 30000), "the charger did not connect");
+                NetworkStream s = servidor.AcceptTcpClient().GetStream();
+                s.ReadTimeout = 20000;
+                Assert.Contains("<LOGIN>", ServidorTests.Leer(s));
+                ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
+
+                ElegirIdioma();
+                Presentar("usuario.txt");
+                string autenticar = ServidorTests.Leer(s);
+                while (!autenticar.Contains("<AUTHENTICATE")) autenticar = ServidorTests.Leer(s);
+                Assert.Contains("<Rfid_uid> 04 A1 B2 C3 D4</Rfid_uid>", autenticar);
+                Assert.Contains("0A=  50  10C001  GH", File.ReadAllText(Programa.Tarjeta));
+
+                // The program waits for the answer on its UI thread: nothing here may wait on that thread first.
+                ServidorTests.Enviar(s, Cabecera("7") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND></command>");
+                ServidorTests.Enviar(s, Cabecera("8") + "<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>S1</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND></command>");
+                Assert.True(Programa.Esperar(() => p.Campo<bool>("bRFIDverified"), 30000), "the card was not accepted");
+                Assert.Equal(1, p.Campo<byte>("ResultAutenticaRfidMINOVAN"));
+                Assert.Equal("JUAN GARCIA", p.Ui(() => p.Campo<Label>("l_TitularTjta").Text));
+            }
+            finally
+            {
+                File.Delete(Programa.Tarjeta);
+                servidor.Stop();
+            }
+        }
+
+        [Fact]
+        public void UnaTarjetaSinSaldoNoSeAceptaNiSeEscribe()
+        {
+            ElegirIdioma();
+            Presentar("sin_saldo.txt");
+            string antes = File.ReadAllText(Programa.Tarjeta);
+            try
+            {
+                // The reader announces the card, the program reads it and halts it.
+                Assert.True(Programa.Esperar(() => File.ReadAllText("lector_rfid.log").Contains("02 12 00 12 03") && File.ReadAllText("lector_rfid.log").Contains("02 22 01 09")), "the card was not read");
+                System.Threading.Thread.Sleep(1000);
+                Assert.False(p.Campo<bool>("bRFIDverified"));
+                Assert.Equal(antes, File.ReadAllText(Programa.Tarjeta));
+                Assert.Equal(1, p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex));
+            }
+            finally { File.Delete(Programa.Tarjeta); }
+        }
+    }
+}
