@@ -16,7 +16,7 @@ namespace WCE_CHAdeMO.Tests
         [Fact]
         public void LasTramasDeLaPlacaDePotenciaLleganASusCampos()
         {
-            Programa.PlacaEnPausa = true;
+            p.Bus.Orden("pausa");
             using (BusCan ccs = new BusCan(1))
             try
             {
@@ -54,25 +54,23 @@ namespace WCE_CHAdeMO.Tests
                 Assert.Equal(500, CCS_CANmsg.H001_fromCCS.Vo);
                 CCS_CANmsg.H003_fromCCS.CH03Resultado = 0;
             }
-            finally { Programa.PlacaEnPausa = false; }
+            finally { p.Bus.Orden("sigue"); }
         }
 
         [Fact]
         public void LaDLLEnviaAlVehiculoLasTramas108Y109MientrasEstaHabilitada()
         {
-            using (BusCan ev = new BusCan(2))
-            {
-                Assert.True(Programa.Esperar(() => p.Campo<bool>("PtoAbierto2")), "CID2: not opened");
-                CH_DLL_interface.DLL_HazEnviarSINO(true);
-                byte[] m108 = ev.Recibir(0x108), m109 = ev.Recibir(0x109);
-                CH_DLL_interface.DLL_HazEnviarSINO(false);
-                Assert.Equal(Form1.BufCan108_EV, m108);
-                Assert.Equal(Form1.BufCan109_EV, m109);
-                Assert.Equal(EV_CANmsg.H109_toEV.ChadeMOver, m109[0]);
-                Thread.Sleep(300);
-                ev.Recibir(0x109, 300);
-                Assert.Null(ev.Recibir(0x108, 500));
-            }
+            Assert.True(Programa.Esperar(() => p.Campo<bool>("PtoAbierto2")), "CID2: not opened");
+            CH_DLL_interface.DLL_HazEnviarSINO(true);
+            Thread.Sleep(400);
+            Tuple<byte[], int> m108 = p.Bus.Ultima(0x108), m109 = p.Bus.Ultima(0x109);
+            CH_DLL_interface.DLL_HazEnviarSINO(false);
+            Assert.True(m108.Item2 < 250 && m109.Item2 < 250, "no frames every 100 ms");
+            Assert.Equal(Form1.BufCan108_EV, m108.Item1);
+            Assert.Equal(Form1.BufCan109_EV, m109.Item1);
+            Assert.Equal(EV_CANmsg.H109_toEV.ChadeMOver, m109.Item1[0]);
+            Thread.Sleep(600);
+            Assert.True(p.Bus.Ultima(0x108).Item2 > 400, "frames still sent");
         }
     }
 }

@@ -41,17 +41,13 @@ namespace WCE_CHAdeMO.Tests
         [Fact]
         public void ElBotonResetDeLaAnomaliaPideAlCCSElMinimoDelDClink()
         {
-            using (BusCan ccs = new BusCan(1))
-            {
-                Assert.True(Programa.Esperar(() => Form1.pCAN1_CCS != null), "CID1: not opened");
-                Control reset = p.Campo<Control>("cB_Reset");
-                Assert.Same(p.Campo<TabPage>("tP_Anomalia"), reset.Parent);
-                p.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(reset, new object[] { EventArgs.Empty }));
-                byte[] trama = ccs.Recibir(0x00C);
-                Assert.NotNull(trama);
-                ushort minimo = (ushort)(trama[0] * 256 + trama[1]);
-                Assert.Equal(CCS_CANmsg.H00C_toCCS.VdcLinkMin, minimo);
-            }
+            Assert.True(Programa.Esperar(() => Form1.pCAN1_CCS != null), "CID1: not opened");
+            Control reset = p.Campo<Control>("cB_Reset");
+            Assert.Same(p.Campo<TabPage>("tP_Anomalia"), reset.Parent);
+            p.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(reset, new object[] { EventArgs.Empty }));
+            Tuple<byte[], int> trama = p.Bus.Ultima(0x00C);
+            Assert.True(trama.Item2 < 1000, "no frame 0x00C");
+            Assert.Equal(CCS_CANmsg.H00C_toCCS.VdcLinkMin, (ushort)(trama.Item1[0] * 256 + trama.Item1[1]));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -18,8 +19,7 @@ namespace WCE_CHAdeMO.Tests
     /// Starts the program as Program.Main does (Program.Arrancar on a UI thread running
     /// Application.Run), once for all the tests, with the shipped data files installed where the
     /// program reads them (the same folder start.sh fills), the RFID reader stand-in on COM3: in
-    /// the working folder, and the power board played on CID1: (status and DC link every 200 ms,
-    /// so that the charger is not in fault) until a test pauses it.
+    /// the working folder, and the power board and the vehicle played by their stand-in.
     /// </summary>
     public sealed class Programa : IDisposable
     {
@@ -27,7 +27,7 @@ namespace WCE_CHAdeMO.Tests
         public const string Tarjeta = "RFID_card";
         public Form1 Form;
         public string PrimeraPantalla;
-        public static volatile bool PlacaEnPausa;
+        public Simulador Bus;
         private readonly Process lector;
 
         public Programa()
@@ -40,21 +40,7 @@ namespace WCE_CHAdeMO.Tests
             while (!File.Exists(Path.Combine(raiz, "stubs", "lector_rfid.py"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
             lector = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Path.Combine(raiz, "stubs", "lector_rfid.py") + "\" COM3: " + Tarjeta + " > lector_rfid.log 2>&1'") { UseShellExecute = false });
             Assert.True(Esperar(() => File.Exists("COM3:")), "no RFID reader stand-in");
-            Thread placa = new Thread(() =>
-            {
-                using (BusCan ccs = new BusCan(1, false))
-                    while (true)
-                    {
-                        if (!PlacaEnPausa)
-                        {
-                            ccs.Enviar(0x001, 0, 0, 0, 0, 12, 0, 0, 34);
-                            ccs.Enviar(0x006, 0, 0, 0x02, 0x58, 0, 200, 0, 200);
-                        }
-                        Thread.Sleep(200);
-                    }
-            });
-            placa.IsBackground = true;
-            placa.Start();
+            Bus = new Simulador(Path.Combine(raiz, "stubs", "vehiculo_placa.py"));
             ManualResetEvent listo = new ManualResetEvent(false);
             Thread ui = new Thread(() =>
             {
@@ -68,7 +54,11 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(listo.WaitOne(60000), "the main window did not open");
         }
 
-        public void Dispose() { try { lector.Kill(); } catch (InvalidOperationException) { } }
+        public void Dispose()
+        {
+            Bus.Dispose();
+            try { lector.Kill(); } catch (InvalidOperationException) { }
+        }
 
         /// <summary>The shipped files, as shipped: the tests check the shipped data.</summary>
         private static void Instalar(string origen, string destino)
@@ -111,18 +101,54 @@ namespace WCE_CHAdeMO.Tests
     [CollectionDefinition("Programa")]
     public class ColeccionPrograma : ICollectionFixture<Programa> { }
 
-    /// <summary>Plays a device on the CAN stand-in's loopback bus (see stubs/CanPort.cs).</summary>
+    /// <summary>
+    /// The power board and the vehicle (stubs/vehiculo_placa.py): commands on its standard input,
+    /// the frames the charger sends on its standard output.
+    /// </summary>
+    public sealed class Simulador : IDisposable
+    {
+        private readonly Process proceso;
+        private readonly System.Collections.Generic.List<string> lineas = new System.Collections.Generic.List<string>();
+
+        public Simulador(string script)
+        {
+            proceso = Process.Start(new ProcessStartInfo("python3", "-u \"" + script + "\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            proceso.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lineas) lineas.Add(e.Data); };
+            proceso.BeginOutputReadLine();
+            Assert.NotNull(Linea(0, "-- power board", 10000));
+        }
+
+        public int Marca { get { lock (lineas) return lineas.Count; } }
+
+        public void Orden(string orden) { proceso.StandardInput.WriteLine(orden); proceso.StandardInput.Flush(); }
+
+        /// <summary>The first line from <paramref name="desde"/> on that starts with the prefix, or null.</summary>
+        public string Linea(int desde, string prefijo, int ms = 5000)
+        {
+            string hallada = null;
+            Programa.Esperar(() => { lock (lineas) hallada = lineas.Skip(desde).FirstOrDefault(l => l.StartsWith(prefijo)); return hallada != null; }, ms);
+            return hallada;
+        }
+
+        /// <summary>The last frame the charger sent with this id and how long ago (ms).</summary>
+        public Tuple<byte[], int> Ultima(uint id)
+        {
+            int m = Marca;
+            Orden("ultima " + id.ToString("X3"));
+            string[] l = Linea(m, "== " + id.ToString("X3") + " ").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            return Tuple.Create(l.Skip(3).Select(b => Convert.ToByte(b, 16)).ToArray(), int.Parse(l[2]));
+        }
+
+        public void Dispose() { try { proceso.Kill(); } catch (InvalidOperationException) { } }
+    }
+
+    /// <summary>Sends frames on the CAN stand-in's loopback bus (see stubs/CanPort.cs).</summary>
     public sealed class BusCan : IDisposable
     {
-        private readonly UdpClient socket;
+        private readonly UdpClient socket = new UdpClient();
         private readonly IPEndPoint destino;
 
-        public BusCan(int puerto, bool escuchar = true)
-        {
-            socket = escuchar ? new UdpClient(new IPEndPoint(IPAddress.Loopback, 47000 + 10 * puerto + 1)) : new UdpClient();
-            socket.Client.ReceiveTimeout = 3000;
-            destino = new IPEndPoint(IPAddress.Loopback, 47000 + 10 * puerto);
-        }
+        public BusCan(int puerto) { destino = new IPEndPoint(IPAddress.Loopback, 47000 + 10 * puerto); }
 
         public void Enviar(uint id, params byte[] datos)
         {
@@ -131,20 +157,6 @@ namespace WCE_CHAdeMO.Tests
             d[5] = (byte)datos.Length;
             datos.CopyTo(d, 6);
             socket.Send(d, d.Length, destino);
-        }
-
-        /// <summary>Next frame the program sends with this id, or null.</summary>
-        public byte[] Recibir(uint id, int ms = 5000)
-        {
-            DateTime fin = DateTime.Now.AddMilliseconds(ms);
-            IPEndPoint de = null;
-            while (DateTime.Now < fin)
-            {
-                byte[] d;
-                try { d = socket.Receive(ref de); } catch (SocketException) { continue; }
-                if (BitConverter.ToUInt32(d, 0) == id) { byte[] datos = new byte[d[5]]; Array.Copy(d, 6, datos, 0, d[5]); return datos; }
-            }
-            return null;
         }
 
         public void Dispose() { socket.Close(); }
