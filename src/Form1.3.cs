@@ -907,9 +907,9 @@ namespace WCE_CHAdeMO
 			
 			try{
 				// The current limit is power divided by voltage. For example, 50000 / 500 gives
-				// 100. The cast to byte keeps only the low 8 bits, so the result is then capped at
-				// Io_CH_MAX. A zero Vmax ends up in the catch, which shows the error text.
-				EV_CANmsg.H108_toEV.Limit_Ich = (byte)(Limite.POWER_CH_MAX/Vmax);
+				// 100. It is capped at Io_CH_MAX before the cast to byte, so a low voltage cannot
+				// wrap it. A zero Vmax ends up in the catch, which shows the error text.
+				EV_CANmsg.H108_toEV.Limit_Ich = (byte)Math.Min(Limite.POWER_CH_MAX/Vmax, Limite.Io_CH_MAX);
     	        if(EV_CANmsg.H108_toEV.Limit_Ich > Limite.Io_CH_MAX){
     	        	EV_CANmsg.H108_toEV.Limit_Ich = Limite.Io_CH_MAX;
     	        }

@@ -716,7 +716,7 @@ namespace WCE_CHAdeMO
 										if (!Error_LANG_INI_file)
 											TextDebug += MultitxtArray.GetValue(Convert.ToInt32(l_ParoInfoLabel.Tag), 7).ToString(); //EV BAT INFO
 										else
-											TextDebug = " EV BAT INFO: ";
+											TextDebug += " EV BAT INFO: ";
 										if ((iFaul_flag_Error & 0x01) == 0x01) TextDebug += " OVER Vo,";
 										if ((iFaul_flag_Error & 0x02) == 0x02) TextDebug += " UNDER Vo,";
 										if ((iFaul_flag_Error & 0x04) == 0x04) TextDebug += " Io DIFIERE,";

@@ -42,16 +42,21 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Esperar(() => File.Exists("COM3:")), "no RFID reader stand-in");
             Bus = new Simulador(Path.Combine(raiz, "stubs", "vehiculo_placa.py"));
             ManualResetEvent listo = new ManualResetEvent(false);
+            Exception fallo = null;
             Thread ui = new Thread(() =>
             {
-                Form = Program.Arrancar();
-                Form.Shown += (s, e) => { PrimeraPantalla = Campo<TabControl>("tabC_CH").SelectedTab.Name; listo.Set(); };
-                Application.Run(Form);
+                try
+                {
+                    Form = Program.Arrancar();
+                    Form.Shown += (s, e) => { PrimeraPantalla = Campo<TabControl>("tabC_CH").SelectedTab.Name; listo.Set(); };
+                    Application.Run(Form);
+                }
+                catch (Exception e) { fallo = e; listo.Set(); }
             });
             ui.IsBackground = true;
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            Assert.True(listo.WaitOne(60000), "the main window did not open");
+            Assert.True(listo.WaitOne(60000) && fallo == null, "the main window did not open: " + fallo);
         }
 
         public void Dispose()
@@ -68,6 +73,14 @@ namespace WCE_CHAdeMO.Tests
                 File.Copy(f, destino + Path.GetFileName(f), true);
             foreach (string d in Directory.GetDirectories(origen))
                 Instalar(d, destino + Path.GetFileName(d) + "\\");
+        }
+
+        /// <summary>Lays one of stubs/tarjetas/ on the RFID reader stand-in.</summary>
+        public static void Presentar(string tarjeta)
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(raiz, "stubs", "tarjetas"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            File.Copy(Path.Combine(raiz, "stubs", "tarjetas", tarjeta), Tarjeta, true);
         }
 
         /// <summary>Runs f on the program's UI thread.</summary>

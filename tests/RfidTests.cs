@@ -29,13 +29,6 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex == 1)), "not on the RFID screen: " + p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex) + " etapa " + p.Campo<byte>("EtapaCH") + " ccs " + p.Campo<bool>("bfalloCAN_CCS") + " rfid " + p.Campo<bool>("bNoLectorRFID") + " com " + p.Campo<bool>("bCOM3opentError") + " lang " + p.Campo<bool>("bSelectedLanguage"));
         }
 
-        private static void Presentar(string tarjeta)
-        {
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(raiz, "stubs", "tarjetas"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-            File.Copy(Path.Combine(raiz, "stubs", "tarjetas", tarjeta), Programa.Tarjeta, true);
-        }
-
         [Fact]
         public void UnaTarjetaDeUsuarioReservaElImporteYSeAutenticaEnElServidor()
         {
@@ -50,7 +43,7 @@ namespace WCE_CHAdeMO.Tests
                 ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
 
                 ElegirIdioma();
-                Presentar("usuario.txt");
+                Programa.Presentar("usuario.txt");
                 string autenticar = ServidorTests.Leer(s);
                 while (!autenticar.Contains("<AUTHENTICATE")) autenticar = ServidorTests.Leer(s);
                 Assert.Contains("<Rfid_uid> 04 A1 B2 C3 D4</Rfid_uid>", autenticar);
@@ -74,7 +67,7 @@ namespace WCE_CHAdeMO.Tests
         public void UnaTarjetaSinSaldoNoSeAceptaNiSeEscribe()
         {
             ElegirIdioma();
-            Presentar("sin_saldo.txt");
+            Programa.Presentar("sin_saldo.txt");
             string antes = File.ReadAllText(Programa.Tarjeta);
             try
             {
