@@ -156,7 +156,7 @@ namespace WCE_CHAdeMO
                                                 // El servidor central autentica la tarjeta leida antes de seguir.
                                                 ProgramMINOVAN.estados.Set_RFID_UID_last_read(GlobalsRFID.UIDTarjeta);
                                                 l_RFIDresult.Invoke(new EventHandler(Worker_RFIDautenticate_MINOVAN));
-                                                tabC_CH.BeginInvoke(new EventHandler(Worker_RFIDpassed_User));
+                                                tabC_CH.Invoke(new EventHandler(Worker_RFIDpassed_User));
                                             }
                                         }
                                     }
@@ -175,7 +175,7 @@ namespace WCE_CHAdeMO
                                 {
                                     l_RFIDresult.BeginInvoke(new EventHandler(Worker_RFIDok_ING));
                                     System.Threading.Thread.Sleep(4000);
-                                    tabC_CH.BeginInvoke(new EventHandler(Worker_RFIDpassed_ING));
+                                    tabC_CH.Invoke(new EventHandler(Worker_RFIDpassed_ING));
                                 }
                                 break;
 

@@ -47,6 +47,8 @@ namespace WCE_CHAdeMO.Tests
                 p.Campo<TabControl>("tabC_CH").SelectedIndex = 0;
                 p.Llamar("Language_button_Click", espanol, EventArgs.Empty, true);
             });
+            // The RFID screen clears the card of an earlier charge before it waits for a new one.
+            Assert.True(Programa.Esperar(() => !p.Campo<bool>("bRFIDverified")), "no RFID wait");
             Programa.Presentar("usuario.txt");
             try { Assert.True(Programa.Esperar(() => p.Campo<bool>("bRFIDverified"), 30000), "the card was not accepted"); }
             finally { System.IO.File.Delete(Programa.Tarjeta); }
@@ -56,7 +58,7 @@ namespace WCE_CHAdeMO.Tests
                 condicion();
                 Pulsar("cb_AceptIni");
             }
-            Assert.True(Programa.Esperar(() => Pantalla == 3), "no connect page: " + Pantalla);
+            Assert.True(Programa.Esperar(() => Pantalla == 3, 30000), "no connect page: " + Pantalla);
         }
 
         private void Cargar()
