@@ -10,15 +10,22 @@ cd "$(dirname "$0")"
 dotnet build src/WCE_CHAdeMO.csproj -v q -nologo
 OUT="$PWD/src/bin/Debug/net48"
 DEST="/FFSDISK/Program Files/WCE_CHAdeMO"
-mkdir -p "$DEST"
+mkdir -p "$DEST" /FFSDISK/WinCE
 cp -rn "$OUT/datos/." "$DEST/"
+cp -rn stubs/WinCE/. /FFSDISK/WinCE/
 cd "$OUT"
 python3 ../../../../stubs/lector_rfid.py COM3: RFID_card > lector_rfid.log 2>&1 &
 LECTOR=$!
 trap 'kill $LECTOR 2>/dev/null' EXIT INT TERM
 export MONO_IOMAP=all LD_PRELOAD="$OUT/libptyioctl.so"
-if [ -z "$DISPLAY" ]; then
-    xvfb-run -a -s "-screen 0 800x600x24" mono WCE_CHAdeMO.exe
-else
-    mono WCE_CHAdeMO.exe
-fi
+# A reboot (stubs/WinCE/BatN10_EV/Reboot.bat) ends the program and leaves "reiniciar": start again.
+rm -f reiniciar
+while :; do
+    if [ -z "$DISPLAY" ]; then
+        xvfb-run -a -s "-screen 0 800x600x24" mono WCE_CHAdeMO.exe || true
+    else
+        mono WCE_CHAdeMO.exe || true
+    fi
+    [ -e reiniciar ] || break
+    rm -f reiniciar
+done
