@@ -1186,12 +1186,9 @@ namespace WCE_CHAdeMO
                             }
                             else // si hay parámetro
                             {
-                                // The received value is written to the current field, not the new
-                                // one, and the same happens for CP_PWD, GSM_user, GSM_pwd,
-                                // PositionLat and PositionAlt below. For those, the value changes
-                                // the current field in memory, which Actualizar_Parameters_New
-                                // does not save.
-                                ProgramMINOVAN.Parameters.Allow_Other_ID_current = nodeListCPAllowOID[0].FirstChild.InnerText;
+                                // The received value is stored as new, like every other parameter, so
+                                // Actualizar_Parameters_New saves it and the next start takes it.
+                                ProgramMINOVAN.Parameters.Allow_Other_ID_new = nodeListCPAllowOID[0].FirstChild.InnerText;
                                 recibido_new = true;
                             }
                             }
@@ -1210,7 +1207,7 @@ namespace WCE_CHAdeMO
                             }
                             else // si hay parámetro
                             {
-                                ProgramMINOVAN.Parameters.CP_PWD_current = nodeListCPPWD[0].FirstChild.InnerText;
+                                ProgramMINOVAN.Parameters.CP_PWD_new = nodeListCPPWD[0].FirstChild.InnerText;
                                 recibido_new = true;
                             }
                             }
@@ -1302,7 +1299,7 @@ namespace WCE_CHAdeMO
                         }
                         else // si hay parámetro
                         {
-                            ProgramMINOVAN.Parameters.GSM_user_current = nodeListGUser[0].FirstChild.InnerText;
+                            ProgramMINOVAN.Parameters.GSM_user_new = nodeListGUser[0].FirstChild.InnerText;
                             recibido_new = true;
                         }
                         }
@@ -1320,7 +1317,7 @@ namespace WCE_CHAdeMO
                         }
                         else // si hay parámetro
                         {
-                            ProgramMINOVAN.Parameters.GSM_pwd_current = nodeListGPwd[0].FirstChild.InnerText;
+                            ProgramMINOVAN.Parameters.GSM_pwd_new = nodeListGPwd[0].FirstChild.InnerText;
                             recibido_new = true;
                         }
                         }
@@ -1687,7 +1684,7 @@ namespace WCE_CHAdeMO
                         }
                         else // si hay parámetro
                         {
-                           ProgramMINOVAN.Parameters.PositionLat_current = nodeListPositionLat[0].FirstChild.InnerText;
+                           ProgramMINOVAN.Parameters.PositionLat_new = nodeListPositionLat[0].FirstChild.InnerText;
                             recibido_new = true; 
                         }
                     }
@@ -1705,7 +1702,7 @@ namespace WCE_CHAdeMO
                         }
                         else // si hay parámetro
                         {
-                            ProgramMINOVAN.Parameters.PositionAlt_current = nodeListPositionAlt[0].FirstChild.InnerText;
+                            ProgramMINOVAN.Parameters.PositionAlt_new = nodeListPositionAlt[0].FirstChild.InnerText;
                             recibido_new = true;
                         }
                     }
@@ -2047,9 +2044,9 @@ namespace WCE_CHAdeMO
                              recibido_new = true;
                           }
                       }
-                      // The lookup name here must match the tag the server sends exactly, since
-                      // GetElementsByTagName is case-sensitive; the reply uses ZIP_code.
-                      XmlNodeList nodeList_AZip = f_XML_recibido.GetElementsByTagName("ZIP_Code");
+                      // The lookup name must match the tag exactly, since GetElementsByTagName is
+                      // case-sensitive: ZIP_code, as in the reply and Parametros.xml.
+                      XmlNodeList nodeList_AZip = f_XML_recibido.GetElementsByTagName("ZIP_code");
                       int count_AZip = nodeList_AZip.Count;
                       if (count_AZip == 0)
                       {

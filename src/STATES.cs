@@ -1888,7 +1888,7 @@ namespace WCE_CHAdeMO
                 msgXML = msgXML + "<CDM_VehicleFaultFlag>" + valor_cadena + "</CDM_VehicleFaultFlag>";
             }
             /*--*/
-            XmlNodeList cdm_vehiclestateflag = xmldoc.GetElementsByTagName("CDM_VehicleStateFlag");
+            XmlNodeList cdm_vehiclestateflag = xmldoc.GetElementsByTagName("CDM_VehicleStatusFlag");
             num_nodos = cdm_vehiclestateflag.Count;
             if (num_nodos == 0)
             {
@@ -2139,9 +2139,7 @@ namespace WCE_CHAdeMO
 
             valor_cadena = ProgramMINOVAN.estados.CDM_PresentCurrent;
             unit = ProgramMINOVAN.estados.CDM_PresentCurrent_i_unit;
-            // The present current is tagged here with the u_unit attribute, whereas the change
-            // frame uses i_unit.
-            msgXML = msgXML + "<CDM_PresentCurrent u_unit='" + unit + "'>" + valor_cadena + "</CDM_PresentCurrent>";
+            msgXML = msgXML + "<CDM_PresentCurrent i_unit='" + unit + "'>" + valor_cadena + "</CDM_PresentCurrent>";
             /*--*/
             
 

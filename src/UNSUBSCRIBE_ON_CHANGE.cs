@@ -236,7 +236,7 @@ namespace WCE_CHAdeMO
             }
 
             //xPresentPower: DEBO METER UN THRESHOLD
-            XmlNodeList ListaCDM_PresentPower = XML_UNSUBSCRIBE.GetElementsByTagName("CDM_Present_Power");
+            XmlNodeList ListaCDM_PresentPower = XML_UNSUBSCRIBE.GetElementsByTagName("CDM_PresentPower");
             int countHijosNodo10 = ListaCDM_PresentPower.Count;
             if (countHijosNodo10 == 0)
             {

@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Xml;
+using WCE_CHAdeMO;
+using Xunit;
+
+namespace WCE_CHAdeMO.Tests
+{
+    /// <summary>The central server played here: the charger connected and logged in.</summary>
+    public sealed class ServidorDePrueba : IDisposable
+    {
+        private readonly TcpListener servidor = new TcpListener(IPAddress.Loopback, 8282);
+        private NetworkStream s;
+        private int siguiente = 100;
+
+        public ServidorDePrueba() { servidor.Start(); }
+
+        /// <summary>Sends a server command and returns the charger's message that carries its id.</summary>
+        public string Pedir(string cuerpo)
+        {
+            if (s == null)
+            {
+                Assert.True(Programa.Esperar(servidor.Pending, 60000), "the charger did not connect");
+                s = servidor.AcceptTcpClient().GetStream();
+                s.ReadTimeout = 20000;
+                Assert.Contains("<LOGIN>", ServidorTests.Leer(s));
+                ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
+            }
+            string id = (siguiente++).ToString();
+            ServidorTests.Enviar(s, "<command xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' id='" + id + "' timestamp='2026-12-14T10:00:00'>" + cuerpo + "</command>");
+            string respuesta;
+            do respuesta = ServidorTests.Leer(s); while (!respuesta.Contains("id='" + id + "'"));
+            return respuesta;
+        }
+
+        public void Dispose() { servidor.Stop(); if (s != null) s.Close(); }
+    }
+
+    /// <summary>Server commands through the program's own listener (Escuchar) and dispatcher.</summary>
+    [Collection("Programa")]
+    public class ComandosTests : IClassFixture<ServidorDePrueba>
+    {
+        private readonly Programa p;
+        private readonly ServidorDePrueba servidor;
+        public ComandosTests(Programa programa, ServidorDePrueba s) { p = programa; servidor = s; }
+
+        [Fact]
+        public void PARAMETERVacioDevuelveTodosLosParametros()
+        {
+            string r = servidor.Pedir("<PARAMETER/>");
+            Assert.Contains("<OC_Port><current>8282</current><new>8282</new></OC_Port>", r);
+            Assert.Contains("<KeepAliveInterval time_unit='s'><current>60</current>", r);
+        }
+
+        [Fact]
+        public void PARAMETERConValorLoGuardaComoNewEnParametros()
+        {
+            servidor.Pedir("<PARAMETER><Charging_Point><CP_PWD>4321</CP_PWD></Charging_Point></PARAMETER>");
+            // The answer goes out before the file is saved.
+            Assert.True(Programa.Esperar(() =>
+            {
+                XmlDocument d = new XmlDocument();
+                try { d.Load(Programa.Carpeta + "almacenxml\\Parametros.xml"); } catch (Exception) { return false; }
+                return d.GetElementsByTagName("CP_PWD_new")[0].InnerText == "4321";
+            }), "CP_PWD_new not saved");
+            Assert.Equal("0000", ProgramMINOVAN.Parameters.CP_PWD_current);
+            string r = servidor.Pedir("<PARAMETER><Charging_Point><CP_PWD/></Charging_Point></PARAMETER>");
+            Assert.Contains("<CP_PWD><current>0000</current><new>4321</new></CP_PWD>", r);
+        }
+
+        [Fact]
+        public void PARAMETERConNombresDevuelveEsosParametros()
+        {
+            string r = servidor.Pedir("<PARAMETER><Address><ZIP_code/><City/></Address></PARAMETER>");
+            Assert.Contains("<ZIP_code><current>00000</current><new>00000</new></ZIP_code>", r);
+            Assert.Contains("<City><current>City</current>", r);
+        }
+
+        [Fact]
+        public void STATESVacioDevuelveLosEstados()
+        {
+            string r = servidor.Pedir("<STATES/>");
+            Assert.Contains("<STATES>", r);
+            Assert.Contains("<ActiveOpMode>", r);
+            Assert.Contains("<CDM_PresentCurrent i_unit=", r);
+        }
+
+        [Fact]
+        public void STATESConNombresDevuelveEsosEstados()
+        {
+            string r = servidor.Pedir("<STATES><CDM_VehicleStatusFlag/><Section_State/></STATES>");
+            Assert.Contains("<CDM_VehicleStatusFlag>", r);
+            Assert.Contains("<Section_State>", r);
+        }
+
+        [Fact]
+        public void SET_TIMEMueveElRelojDelCargador()
+        {
+            try
+            {
+                Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><SET_TIME><Time>2030-01-02T03:04:05</Time></SET_TIME></SERVER_COMMAND>"));
+                Form1.SYSTEMTIME ahora = new Form1.SYSTEMTIME();
+                Form1.WinCEGetLocalTime(ref ahora);
+                Assert.Equal(2030, ahora.wYear);
+                Assert.Equal(2, ahora.wDay);
+            }
+            finally
+            {
+                servidor.Pedir("<SERVER_COMMAND><SET_TIME><Time>" + DateTime.Now.ToString("s") + "</Time></SET_TIME></SERVER_COMMAND>");
+            }
+        }
+
+        [Fact]
+        public void SUBSCRIBEYUNSUBSCRIBEDeUnEstado()
+        {
+            Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><SUBSCRIBE_ON_CHANGE><CDM_PresentPower/></SUBSCRIBE_ON_CHANGE></SERVER_COMMAND>"));
+            Assert.True(Programa.Esperar(() => ProgramMINOVAN.estados.SUBSCRIBED_CDM_PresentPower));
+            servidor.Pedir("<SERVER_COMMAND><UNSUBSCRIBE_ON_CHANGE><CDM_PresentPower/></UNSUBSCRIBE_ON_CHANGE></SERVER_COMMAND>");
+            Assert.True(Programa.Esperar(() => !ProgramMINOVAN.estados.SUBSCRIBED_CDM_PresentPower));
+        }
+    }
+}
