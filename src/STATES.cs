@@ -409,7 +409,7 @@ namespace WCE_CHAdeMO
 
         public string Get_MaintenanceOpMode()
         {
-            string valor = "maintenance_off";
+            string valor = MaintenanceOpMode ?? "maintenance_off";
             Form1.f2.TextoLabelInfo20(valor);
             return valor;
 

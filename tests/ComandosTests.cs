@@ -58,13 +58,12 @@ namespace WCE_CHAdeMO.Tests
         public void PARAMETERConValorLoGuardaComoNewEnParametros()
         {
             servidor.Pedir("<PARAMETER><Charging_Point><CP_PWD>4321</CP_PWD></Charging_Point></PARAMETER>");
-            // The answer goes out before the file is saved.
-            Assert.True(Programa.Esperar(() =>
-            {
-                XmlDocument d = new XmlDocument();
-                try { d.Load(Programa.Carpeta + "almacenxml\\Parametros.xml"); } catch (Exception) { return false; }
-                return d.GetElementsByTagName("CP_PWD_new")[0].InnerText == "4321";
-            }), "CP_PWD_new not saved");
+            // The answer goes out before the file is saved; a read while it is being written would
+            // make the save fail (Mono keeps Windows' file sharing).
+            System.Threading.Thread.Sleep(1000);
+            XmlDocument d = new XmlDocument();
+            d.Load(Programa.Carpeta + "almacenxml\\Parametros.xml");
+            Assert.Equal("4321", d.GetElementsByTagName("CP_PWD_new")[0].InnerText);
             Assert.Equal("0000", ProgramMINOVAN.Parameters.CP_PWD_current);
             string r = servidor.Pedir("<PARAMETER><Charging_Point><CP_PWD/></Charging_Point></PARAMETER>");
             Assert.Contains("<CP_PWD><current>0000</current><new>4321</new></CP_PWD>", r);
@@ -119,6 +118,24 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => ProgramMINOVAN.estados.SUBSCRIBED_CDM_PresentPower));
             servidor.Pedir("<SERVER_COMMAND><UNSUBSCRIBE_ON_CHANGE><CDM_PresentPower/></UNSUBSCRIBE_ON_CHANGE></SERVER_COMMAND>");
             Assert.True(Programa.Esperar(() => !ProgramMINOVAN.estados.SUBSCRIBED_CDM_PresentPower));
+        }
+
+        [Fact]
+        public void SET_MAINTENANCE_OP_MODESeMantieneParaLosSuscritos()
+        {
+            try
+            {
+                servidor.Pedir("<SERVER_COMMAND><SUBSCRIBE_ON_CHANGE><MaintenanceOpMode/></SUBSCRIBE_ON_CHANGE></SERVER_COMMAND>");
+                Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><SET_MAINTENANCE_OP_MODE><op_mode>maintenance_on</op_mode></SET_MAINTENANCE_OP_MODE></SERVER_COMMAND>"));
+                // The states of the subscribers are checked every 5 s.
+                System.Threading.Thread.Sleep(6000);
+                Assert.Contains("<MaintenanceOpMode>maintenance_on</MaintenanceOpMode>", servidor.Pedir("<STATES><MaintenanceOpMode/></STATES>"));
+            }
+            finally
+            {
+                servidor.Pedir("<SERVER_COMMAND><SET_MAINTENANCE_OP_MODE><op_mode>maintenance_off</op_mode></SET_MAINTENANCE_OP_MODE></SERVER_COMMAND>");
+                servidor.Pedir("<SERVER_COMMAND><UNSUBSCRIBE_ON_CHANGE><MaintenanceOpMode/></UNSUBSCRIBE_ON_CHANGE></SERVER_COMMAND>");
+            }
         }
     }
 }
