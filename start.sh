@@ -10,9 +10,10 @@ cd "$(dirname "$0")"
 dotnet build src/WCE_CHAdeMO.csproj -v q -nologo
 OUT="$PWD/src/bin/Debug/net48"
 DEST="/FFSDISK/Program Files/WCE_CHAdeMO"
-mkdir -p "$DEST" /FFSDISK/WinCE
+mkdir -p "$DEST" /FFSDISK/WinCE /FFSDISK/Games
 cp -rn "$OUT/datos/." "$DEST/"
 cp -rn stubs/WinCE/. /FFSDISK/WinCE/
+cp -rn stubs/Games/. /FFSDISK/Games/
 cd "$OUT"
 python3 ../../../../stubs/lector_rfid.py COM3: RFID_card > lector_rfid.log 2>&1 &
 LECTOR=$!
