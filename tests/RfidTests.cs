@@ -34,10 +34,12 @@ namespace WCE_CHAdeMO.Tests
         {
             TcpListener servidor = new TcpListener(IPAddress.Loopback, 8282);
             servidor.Start();
+            TcpClient cargador = null;
             try
             {
                 Assert.True(Programa.Esperar(servidor.Pending, 30000), "the charger did not connect");
-                NetworkStream s = servidor.AcceptTcpClient().GetStream();
+                cargador = servidor.AcceptTcpClient();
+                NetworkStream s = cargador.GetStream();
                 s.ReadTimeout = 20000;
                 Assert.Contains("<LOGIN>", ServidorTests.Leer(s));
                 ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
@@ -59,6 +61,7 @@ namespace WCE_CHAdeMO.Tests
             finally
             {
                 File.Delete(Programa.Tarjeta);
+                if (cargador != null) cargador.Close();
                 servidor.Stop();
             }
         }
