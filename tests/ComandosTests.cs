@@ -17,17 +17,21 @@ namespace WCE_CHAdeMO.Tests
 
         public ServidorDePrueba() { servidor.Start(); }
 
+        /// <summary>Waits for the charger to connect and log in.</summary>
+        public void Conexion(int ms = 60000)
+        {
+            if (s != null) s.Close();
+            Assert.True(Programa.Esperar(servidor.Pending, ms), "the charger did not connect");
+            s = servidor.AcceptTcpClient().GetStream();
+            s.ReadTimeout = 20000;
+            Assert.Contains("<LOGIN>", ServidorTests.Leer(s));
+            ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
+        }
+
         /// <summary>Sends a server command and returns the charger's message that carries its id.</summary>
         public string Pedir(string cuerpo)
         {
-            if (s == null)
-            {
-                Assert.True(Programa.Esperar(servidor.Pending, 60000), "the charger did not connect");
-                s = servidor.AcceptTcpClient().GetStream();
-                s.ReadTimeout = 20000;
-                Assert.Contains("<LOGIN>", ServidorTests.Leer(s));
-                ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
-            }
+            if (s == null) Conexion();
             string id = (siguiente++).ToString();
             ServidorTests.Enviar(s, "<command xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' id='" + id + "' timestamp='2026-12-14T10:00:00'>" + cuerpo + "</command>");
             string respuesta;
@@ -136,6 +140,31 @@ namespace WCE_CHAdeMO.Tests
                 servidor.Pedir("<SERVER_COMMAND><SET_MAINTENANCE_OP_MODE><op_mode>maintenance_off</op_mode></SET_MAINTENANCE_OP_MODE></SERVER_COMMAND>");
                 servidor.Pedir("<SERVER_COMMAND><UNSUBSCRIBE_ON_CHANGE><MaintenanceOpMode/></UNSUBSCRIBE_ON_CHANGE></SERVER_COMMAND>");
             }
+        }
+
+        [Fact]
+        public void SET_ACTIVE_OP_MODECambiaElModoActivo()
+        {
+            try
+            {
+                Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><SET_ACTIVE_OP_MODE><op_mode>inactive</op_mode></SET_ACTIVE_OP_MODE></SERVER_COMMAND>"));
+                Assert.Contains("<ActiveOpMode>inactive</ActiveOpMode>", servidor.Pedir("<STATES><ActiveOpMode/></STATES>"));
+            }
+            finally
+            {
+                servidor.Pedir("<SERVER_COMMAND><SET_ACTIVE_OP_MODE><op_mode>active</op_mode></SET_ACTIVE_OP_MODE></SERVER_COMMAND>");
+            }
+        }
+
+        [Fact]
+        public void REBOOTReiniciaLaConexionYVuelveAHacerLogin()
+        {
+            servidor.Pedir("<SERVER_COMMAND><SET_ACTIVE_OP_MODE><op_mode>active</op_mode></SET_ACTIVE_OP_MODE></SERVER_COMMAND>");
+            Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><REBOOT/></SERVER_COMMAND>"));
+            Assert.True(Programa.Esperar(() => ProgramMINOVAN.Rebooting), "no reboot");
+            // The console counts down, then INICIO connects and logs in again.
+            servidor.Conexion(60000);
+            Assert.False(ProgramMINOVAN.Rebooting);
         }
     }
 }

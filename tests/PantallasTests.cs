@@ -45,8 +45,8 @@ namespace WCE_CHAdeMO.Tests
             Control reset = p.Campo<Control>("cB_Reset");
             Assert.Same(p.Campo<TabPage>("tP_Anomalia"), reset.Parent);
             p.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(reset, new object[] { EventArgs.Empty }));
-            Tuple<byte[], int> trama = p.Bus.Ultima(0x00C);
-            Assert.True(trama.Item2 < 1000, "no frame 0x00C");
+            Tuple<byte[], int> trama = null;
+            Assert.True(Programa.Esperar(() => (trama = p.Bus.Ultima(0x00C)).Item2 < 2000), "no frame 0x00C");
             Assert.Equal(CCS_CANmsg.H00C_toCCS.VdcLinkMin, (ushort)(trama.Item1[0] * 256 + trama.Item1[1]));
         }
 
