@@ -19,12 +19,6 @@ namespace WCE_CHAdeMO.Tests
         private int Etapa { get { return p.Campo<byte>("EtapaCH"); } }
         private int Pantalla { get { return p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex); } }
 
-        private void Pulsar(string control)
-        {
-            Control c = p.Campo<Control>(control);
-            p.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty }));
-        }
-
         /// <summary>
         /// From the idle charger to the connect page: language chosen, a user card read, the stop
         /// condition chosen on its page when one is given.
@@ -36,12 +30,12 @@ namespace WCE_CHAdeMO.Tests
             p.Bus.Orden("conectar");
             if (Etapa > 1 && Etapa < 31) p.Bus.Orden("stop");
             Programa.Esperar(() => Etapa >= 31 || Etapa == 1, 60000);
-            if (Etapa == 31) Pulsar("cB_AceptResume");
+            if (Etapa == 31) p.Pulsar("cB_AceptResume");
             Programa.Esperar(() => Etapa == 32 || Etapa == 1, 15000);
-            if (Etapa == 32) Pulsar("picB_Desconex");
+            if (Etapa == 32) p.Pulsar("picB_Desconex");
             Assert.True(Programa.Esperar(() => Etapa == 1, 30000), "the charger is not idle: stage " + Etapa);
             Control espanol = Enumerable.Range(1, 6).Select(i => p.Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == "1000");
-            if (p.Ui(() => p.Campo<CheckBox>("cB_ShowParoCondic").Checked) != (condicion != null)) Pulsar("cB_ShowParoCondic");
+            if (p.Ui(() => p.Campo<CheckBox>("cB_ShowParoCondic").Checked) != (condicion != null)) p.Pulsar("cB_ShowParoCondic");
             p.Ui(() =>
             {
                 p.Campo<TabControl>("tabC_CH").SelectedIndex = 0;
@@ -56,7 +50,7 @@ namespace WCE_CHAdeMO.Tests
             {
                 Assert.True(Programa.Esperar(() => Pantalla == 2), "no stop-condition page: " + Pantalla + " acep " + p.Campo<bool>("bAceptedIniConditions") + " show " + p.Campo<bool>("bShowParoCondit") + " rfid " + p.Campo<bool>("bRFIDverified") + " lang " + p.Campo<bool>("bSelectedLanguage"));
                 condicion();
-                Pulsar("cb_AceptIni");
+                p.Pulsar("cb_AceptIni");
             }
             Assert.True(Programa.Esperar(() => Pantalla == 3, 30000), "no connect page: " + Pantalla);
         }
@@ -76,9 +70,9 @@ namespace WCE_CHAdeMO.Tests
             string resultado = p.Ui(() => p.Campo<Label>("l_ResultCHdato").Text);
             Assert.NotEqual("", p.Ui(() => p.Campo<Label>("l_HorInidato").Text));
             Assert.NotEqual("", p.Ui(() => p.Campo<Label>("l_HorFindato").Text));
-            Pulsar("cB_AceptResume");
+            p.Pulsar("cB_AceptResume");
             Assert.True(Programa.Esperar(() => Etapa == 32 && Pantalla == 7, 15000), "no disconnect page");
-            Pulsar("picB_Desconex");
+            p.Pulsar("picB_Desconex");
             Assert.True(Programa.Esperar(() => Etapa == 1 && Pantalla == 0, 15000), "not back to the start");
             return resultado;
         }
@@ -116,7 +110,7 @@ namespace WCE_CHAdeMO.Tests
             p.Bus.Orden("soc 78");
             HastaConectar(() =>
             {
-                Pulsar("colB_SoCLimit");
+                p.Pulsar("colB_SoCLimit");
                 p.Ui(() => p.Campo<TrackBar>("tBar_SOCdeseado").Value = 80);
             });
             Assert.Equal(80, p.Campo<int>("SoC_Deseado"));
@@ -131,7 +125,7 @@ namespace WCE_CHAdeMO.Tests
             p.Bus.Orden("soc 20");
             HastaConectar(() =>
             {
-                Pulsar("colB_TimeLimit");
+                p.Pulsar("colB_TimeLimit");
                 p.Ui(() => p.Campo<TrackBar>("tBar_Tdeseado").Value = 1);
             });
             Assert.Equal(1, p.Campo<int>("T_Deseado"));
@@ -152,7 +146,7 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => Etapa == 1, 90000), "the charge did not end: stage " + Etapa);
             p.Bus.Orden("rearme");
             Assert.True(Programa.Esperar(() => p.Ui(() => p.Campo<Control>("cB_Reset").Visible)), "no reset button");
-            Pulsar("cB_Reset");
+            p.Pulsar("cB_Reset");
             Assert.True(Programa.Esperar(() => Pantalla != 8, 15000), "the anomaly stays");
         }
 

@@ -18,19 +18,14 @@ namespace WCE_CHAdeMO.Tests
             return Enumerable.Range(1, 6).Select(i => p.Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == tag);
         }
 
-        private void Pulsar(Control boton)
-        {
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(boton, new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void UnBotonDeIdiomaPoneLosTextosDeEseIdioma()
         {
             Label titulo = p.Campo<Label>("l_TopCondParo"), rfid = p.Campo<Label>("l_RFIDmain");
-            p.Ui(() => Pulsar(Boton("1002")));
+            p.Pulsar(Boton("1002"));
             Assert.Equal("CONDITION  D ARRET", p.Ui(() => titulo.Text));
             Assert.Equal("PRESENTEZ VOTRE CARTE", p.Ui(() => p.Form.MultitxtArray[Convert.ToInt32(rfid.Tag), 0]));
-            p.Ui(() => Pulsar(Boton("1003")));
+            p.Pulsar(Boton("1003"));
             Assert.Equal("STOPPBEDINGUNG", p.Ui(() => titulo.Text));
             Assert.Equal("KARTE VORHALTEN", p.Ui(() => p.Form.MultitxtArray[Convert.ToInt32(rfid.Tag), 0]));
         }
@@ -47,7 +42,7 @@ namespace WCE_CHAdeMO.Tests
                 string[] orden = p.Ui(() =>
                 {
                     lista.Items[0].Selected = true;
-                    Pulsar(abajo);
+                    p.Pulsar(abajo);
                     return lista.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                 });
                 Assert.Equal(new[] { "ENGLISH", "ESPAÑOL" }, orden.Take(2));

@@ -13,12 +13,6 @@ namespace WCE_CHAdeMO.Tests
         private readonly Programa p;
         public IngenieriaTests(Programa programa) { p = programa; }
 
-        private void Pulsar(string control)
-        {
-            Control c = p.Campo<Control>(control);
-            p.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty }));
-        }
-
         [Fact]
         public void APPLYDeLIMITSGuardaLosLimitesEnLimitsXml()
         {
@@ -27,7 +21,7 @@ namespace WCE_CHAdeMO.Tests
             try
             {
                 p.Ui(() => armario.Value = antes - 5);
-                Pulsar("cB_ApplyLimits");
+                p.Pulsar("cB_ApplyLimits");
                 XmlDocument d = new XmlDocument();
                 d.Load(Programa.Carpeta + "limits.xml");
                 Assert.Equal((antes - 5).ToString(), d.GetElementsByTagName("TaArmario")[0].InnerText);
@@ -36,7 +30,7 @@ namespace WCE_CHAdeMO.Tests
             finally
             {
                 p.Ui(() => armario.Value = antes);
-                Pulsar("cB_ApplyLimits");
+                p.Pulsar("cB_ApplyLimits");
             }
         }
     }

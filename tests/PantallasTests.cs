@@ -44,7 +44,7 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => Form1.pCAN1_CCS != null), "CID1: not opened");
             Control reset = p.Campo<Control>("cB_Reset");
             Assert.Same(p.Campo<TabPage>("tP_Anomalia"), reset.Parent);
-            p.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(reset, new object[] { EventArgs.Empty }));
+            p.Pulsar(reset);
             Tuple<byte[], int> trama = null;
             Assert.True(Programa.Esperar(() => (trama = p.Bus.Ultima(0x00C)).Item2 < 2000), "no frame 0x00C");
             Assert.Equal(CCS_CANmsg.H00C_toCCS.VdcLinkMin, (ushort)(trama.Item1[0] * 256 + trama.Item1[1]));

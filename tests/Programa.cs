@@ -83,6 +83,14 @@ namespace WCE_CHAdeMO.Tests
             File.Copy(Path.Combine(raiz, "stubs", "tarjetas", tarjeta), Tarjeta, true);
         }
 
+        /// <summary>Clicks a control, on the UI thread, as a touch on the panel does.</summary>
+        public void Pulsar(Control c)
+        {
+            Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty }));
+        }
+
+        public void Pulsar(string control) { Pulsar(Campo<Control>(control)); }
+
         /// <summary>Runs f on the program's UI thread.</summary>
         public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
         public void Ui(Action a) { Form.Invoke(a); }
