@@ -35,6 +35,7 @@ namespace WCE_CHAdeMO.Tests
             string aqui = AppDomain.CurrentDomain.BaseDirectory;
             Environment.CurrentDirectory = aqui;
             Instalar(Path.Combine(aqui, "datos"), Carpeta);
+            File.Delete(Carpeta + "Demo.cfg");      // the tests run the program in normal mode
             File.Delete(Tarjeta);
             string raiz = aqui;
             while (!File.Exists(Path.Combine(raiz, "stubs", "lector_rfid.py"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
