@@ -34,7 +34,7 @@ namespace WCE_CHAdeMO.Tests
             Programa.Esperar(() => Etapa == 32 || Etapa == 1, 15000);
             if (Etapa == 32) p.Pulsar("picB_Desconex");
             Assert.True(Programa.Esperar(() => Etapa == 1, 30000), "the charger is not idle: stage " + Etapa);
-            Control espanol = Enumerable.Range(1, 6).Select(i => p.Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == "1000");
+            Control espanol = p.BotonIdioma("1000");
             if (p.Ui(() => p.Campo<CheckBox>("cB_ShowParoCondic").Checked) != (condicion != null)) p.Pulsar("cB_ShowParoCondic");
             p.Ui(() =>
             {

@@ -13,19 +13,14 @@ namespace WCE_CHAdeMO.Tests
         private readonly Programa p;
         public IdiomasTests(Programa programa) { p = programa; }
 
-        private Control Boton(string tag)
-        {
-            return Enumerable.Range(1, 6).Select(i => p.Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == tag);
-        }
-
         [Fact]
         public void UnBotonDeIdiomaPoneLosTextosDeEseIdioma()
         {
             Label titulo = p.Campo<Label>("l_TopCondParo"), rfid = p.Campo<Label>("l_RFIDmain");
-            p.Pulsar(Boton("1002"));
+            p.Pulsar(p.BotonIdioma("1002"));
             Assert.Equal("CONDITION  D ARRET", p.Ui(() => titulo.Text));
             Assert.Equal("PRESENTEZ VOTRE CARTE", p.Ui(() => p.Form.MultitxtArray[Convert.ToInt32(rfid.Tag), 0]));
-            p.Pulsar(Boton("1003"));
+            p.Pulsar(p.BotonIdioma("1003"));
             Assert.Equal("STOPPBEDINGUNG", p.Ui(() => titulo.Text));
             Assert.Equal("KARTE VORHALTEN", p.Ui(() => p.Form.MultitxtArray[Convert.ToInt32(rfid.Tag), 0]));
         }

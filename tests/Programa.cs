@@ -92,6 +92,12 @@ namespace WCE_CHAdeMO.Tests
 
         public void Pulsar(string control) { Pulsar(Campo<Control>(control)); }
 
+        /// <summary>The language button whose Tag selects that language (1000 Spanish ... 1005 custom).</summary>
+        public Control BotonIdioma(string tag)
+        {
+            return Enumerable.Range(1, 6).Select(i => Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == tag);
+        }
+
         /// <summary>Runs f on the program's UI thread.</summary>
         public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
         public void Ui(Action a) { Form.Invoke(a); }

@@ -24,7 +24,7 @@ namespace WCE_CHAdeMO.Tests
         /// <summary>Chooses Spanish, which starts the wait for a card on the RFID screen.</summary>
         private void ElegirIdioma()
         {
-            Control espanol = Enumerable.Range(1, 6).Select(i => p.Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == "1000");
+            Control espanol = p.BotonIdioma("1000");
             p.Ui(() => { p.Campo<TabControl>("tabC_CH").SelectedIndex = 0; p.Llamar("Language_button_Click", espanol, EventArgs.Empty, true); });
             Assert.True(Programa.Esperar(() => p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex == 1)), "not on the RFID screen: " + p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex) + " etapa " + p.Campo<byte>("EtapaCH") + " ccs " + p.Campo<bool>("bfalloCAN_CCS") + " rfid " + p.Campo<bool>("bNoLectorRFID") + " com " + p.Campo<bool>("bCOM3opentError") + " lang " + p.Campo<bool>("bSelectedLanguage"));
         }
