@@ -2,9 +2,12 @@
 # Starts the charger program under Mono, with the stand-ins of stubs/.
 # The program's files live under \FFSDISK\Program Files\WCE_CHAdeMO\, which MONO_IOMAP=all maps to
 # /FFSDISK/Program Files/WCE_CHAdeMO/: the shipped data files are put there once, never over
-# a copy already installed. The RFID reader stand-in answers on COM3: in the program's folder
+# a copy already installed; the panel's own programs (stubs/WinCE, stubs/Games) are put there each
+# time. The RFID reader stand-in answers on COM3: in the program's folder
 # (src/bin/Debug/net48); present a card by copying one of stubs/tarjetas/*.txt to RFID_card
-# there. Without a DISPLAY the program runs on a virtual one (xvfb-run).
+# there. The GSM modem stand-in answers on COM2: there (SIM PIN 1234, SMS kept in SMS_enviados).
+# The panel's registry is Mono's, kept in /FFSDISK/Registro and seeded once from stubs/registro.
+# Without a DISPLAY the program runs on a virtual one (xvfb-run).
 set -e
 cd "$(dirname "$0")"
 dotnet build src/WCE_CHAdeMO.csproj -v q -nologo
@@ -12,13 +15,17 @@ OUT="$PWD/src/bin/Debug/net48"
 DEST="/FFSDISK/Program Files/WCE_CHAdeMO"
 mkdir -p "$DEST" /FFSDISK/WinCE /FFSDISK/Games
 cp -rn "$OUT/datos/." "$DEST/"
-cp -rn stubs/WinCE/. /FFSDISK/WinCE/
-cp -rn stubs/Games/. /FFSDISK/Games/
+cp -r stubs/WinCE/. /FFSDISK/WinCE/
+cp -r stubs/Games/. /FFSDISK/Games/
+mkdir -p /FFSDISK/Registro
+cp -rn stubs/registro/. /FFSDISK/Registro/
 cd "$OUT"
 python3 ../../../../stubs/lector_rfid.py COM3: RFID_card > lector_rfid.log 2>&1 &
 LECTOR=$!
-trap 'kill $LECTOR 2>/dev/null' EXIT INT TERM
-export MONO_IOMAP=all LD_PRELOAD="$OUT/libptyioctl.so"
+python3 ../../../../stubs/modem_gsm.py COM2: 1234 SMS_enviados > modem_gsm.log 2>&1 &
+MODEM=$!
+trap 'kill $LECTOR $MODEM 2>/dev/null' EXIT INT TERM
+export MONO_IOMAP=all LD_PRELOAD="$OUT/libptyioctl.so" MONO_REGISTRY_PATH=/FFSDISK/Registro
 # A reboot (stubs/WinCE/BatN10_EV/Reboot.bat) ends the program and leaves "reiniciar": start again.
 rm -f reiniciar
 while :; do

@@ -310,10 +310,10 @@ namespace WCE_CHAdeMO
             // without a connection.
             try
             {
-                AskforRASconnections();
                 CreateModemPort();
                 cB_GSM_ON_Click(null, null);
                 cB_CreateRAS_Click(null, null);
+                AskforRASconnections();
             }
             catch (Exception)
             {

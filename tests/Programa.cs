@@ -18,17 +18,22 @@ namespace WCE_CHAdeMO.Tests
     /// <summary>
     /// Starts the program as Program.Main does (Program.Arrancar on a UI thread running
     /// Application.Run), once for all the tests, with the shipped data files installed where the
-    /// program reads them (the same folder start.sh fills), the RFID reader stand-in on COM3: in
-    /// the working folder, and the power board and the vehicle played by their stand-in.
+    /// program reads them (the same folder start.sh fills), the RFID reader stand-in on COM3: and
+    /// the modem stand-in on COM2: in the working folder, a fresh copy of the registry stand-in
+    /// where test.sh points MONO_REGISTRY_PATH, the panel's scripts replaced by ones that only
+    /// write their name to Ejecutados, and the power board and the vehicle played by their stand-in.
     /// </summary>
     public sealed class Programa : IDisposable
     {
         public const string Carpeta = "\\FFSDISK\\Program Files\\WCE_CHAdeMO\\";
         public const string Tarjeta = "RFID_card";
+        public const string Sms = "SMS_enviados";
+        public const string Ejecutados = "/FFSDISK/WinCE/ejecutados";
         public Form1 Form;
         public string PrimeraPantalla;
         public Simulador Bus;
         private readonly Process lector;
+        private Process modem;
 
         public Programa()
         {
@@ -41,6 +46,19 @@ namespace WCE_CHAdeMO.Tests
             while (!File.Exists(Path.Combine(raiz, "stubs", "lector_rfid.py"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
             lector = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Path.Combine(raiz, "stubs", "lector_rfid.py") + "\" COM3: " + Tarjeta + " > lector_rfid.log 2>&1'") { UseShellExecute = false });
             Assert.True(Esperar(() => File.Exists("COM3:")), "no RFID reader stand-in");
+            File.Delete("modem_gsm.log");
+            ReiniciarModem();
+            string registro = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
+            Assert.True(registro != null, "MONO_REGISTRY_PATH is not set: run the tests with test.sh");
+            if (Directory.Exists(registro)) Directory.Delete(registro, true);
+            Instalar(Path.Combine(raiz, "stubs", "registro"), registro + "/");
+            File.Delete(Ejecutados);
+            Directory.CreateDirectory("/FFSDISK/WinCE/BatN10_EV");
+            foreach (string bat in new[] { "Reboot.bat", "RegSave.bat", "Touch.bat" })
+            {
+                File.WriteAllText("/FFSDISK/WinCE/BatN10_EV/" + bat, "#!/bin/sh\necho " + bat + " >> " + Ejecutados + "\n");
+                Process.Start("chmod", "+x /FFSDISK/WinCE/BatN10_EV/" + bat).WaitForExit();
+            }
             Bus = new Simulador(Path.Combine(raiz, "stubs", "vehiculo_placa.py"));
             ManualResetEvent listo = new ManualResetEvent(false);
             Exception fallo = null;
@@ -64,6 +82,18 @@ namespace WCE_CHAdeMO.Tests
         {
             Bus.Dispose();
             try { lector.Kill(); } catch (InvalidOperationException) { }
+            try { modem.Kill(); } catch (InvalidOperationException) { }
+        }
+
+        /// <summary>Switches the modem stand-in off and on: its SIM asks for the PIN (1234) again.</summary>
+        public void ReiniciarModem()
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "stubs", "modem_gsm.py"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            if (modem != null) { modem.Kill(); modem.WaitForExit(); }
+            File.Delete("COM2:");
+            modem = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Path.Combine(raiz, "stubs", "modem_gsm.py") + "\" COM2: 1234 " + Sms + " >> modem_gsm.log 2>&1'") { UseShellExecute = false });
+            Assert.True(Esperar(() => File.Exists("COM2:")), "no modem stand-in");
         }
 
         /// <summary>The shipped files, as shipped: the tests check the shipped data.</summary>
@@ -91,6 +121,20 @@ namespace WCE_CHAdeMO.Tests
         }
 
         public void Pulsar(string control) { Pulsar(Campo<Control>(control)); }
+
+        /// <summary>
+        /// Clicks a control whose handler opens a message box, and answers the box with the button
+        /// that gives this result; returns once the handler has ended.
+        /// </summary>
+        public void PulsarYResponder(string control, DialogResult respuesta)
+        {
+            Control c = Campo<Control>(control);
+            Form.BeginInvoke(new Action(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty })));
+            Form caja = null;
+            Assert.True(Esperar(() => (caja = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null), "no message box");
+            Ui(() => caja.DialogResult = respuesta);
+            Ui(() => { });
+        }
 
         /// <summary>The language button whose Tag selects that language (1000 Spanish ... 1005 custom).</summary>
         public Control BotonIdioma(string tag)
