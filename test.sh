@@ -6,4 +6,6 @@ set -e
 cd "$(dirname "$0")"
 dotnet build tests/WCE_CHAdeMO.Tests.csproj -v q -nologo
 export MONO_IOMAP=all LD_PRELOAD="$PWD/tests/bin/Debug/net48/libptyioctl.so" MONO_REGISTRY_PATH="$PWD/tests/bin/Debug/net48/registro"
-exec xvfb-run -a dotnet test tests/WCE_CHAdeMO.Tests.csproj --no-build
+# The jobs that end the program (CierreTests) run last, on a program of their own.
+xvfb-run -a dotnet test tests/WCE_CHAdeMO.Tests.csproj --no-build --filter "FullyQualifiedName!~CierreTests"
+exec xvfb-run -a dotnet test tests/WCE_CHAdeMO.Tests.csproj --no-build --filter "FullyQualifiedName~CierreTests"

@@ -552,6 +552,7 @@ namespace WCE_CHAdeMO
 
                     lTimesecsON.BeginInvoke(new EventHandler(WorkerUpdate_l_refresc1Seg3));
                     l_DateTime.BeginInvoke(new EventHandler(WorkerReadLocalDateTime));
+                    CM_LEDmarcha_Blinka_CXD();
                 }
             
         }

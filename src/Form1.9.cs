@@ -319,7 +319,7 @@ namespace WCE_CHAdeMO
             try
             {
                 Assembly assemb = System.Reflection.Assembly.GetCallingAssembly();
-                string exePath = assemb.GetName().CodeBase;
+                string exePath = assemb.Location;
                 string nameSW = assemb.GetName().Name;
                 string actualFolder = Path.GetDirectoryName(exePath);
                 string fullBackupFolderPath = actualFolder + @"\" + backupFolder;

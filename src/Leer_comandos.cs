@@ -651,8 +651,8 @@ namespace WCE_CHAdeMO
 
                         bool estado_cargador;
                         // The states "000005" to "000008" count as a session in progress, covering
-                        // charging and charging standing. That session is ended with state
-                        // "002002" before the mode changes.
+                        // charging and charging standing. That session is ended, with end state
+                        // "002002" (ocCommand), before the mode changes.
                         if (ProgramMINOVAN.estados.Section_State == "000005"
                             || ProgramMINOVAN.estados.Section_State == "000006"
                             || ProgramMINOVAN.estados.Section_State == "000007")
@@ -675,7 +675,7 @@ namespace WCE_CHAdeMO
                             end.Crear_XML_de_Charge_Section_End_OBJ_1_FASE();
                             end.Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
 
-                            ProgramMINOVAN.estados.Set_Section_State("002002");
+                            ProgramMINOVAN.estados.Set_Charge_End_State("002002");
                             ProgramMINOVAN.estados.Get_Section_State();
                         }
                         else
@@ -740,7 +740,7 @@ namespace WCE_CHAdeMO
                             end.Crear_XML_de_Charge_Section_End_OBJ_1_FASE();
                             end.Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
 
-                            ProgramMINOVAN.estados.Set_Section_State("002002");
+                            ProgramMINOVAN.estados.Set_Charge_End_State("002002");
                             ProgramMINOVAN.estados.Get_Section_State();
                         }
                         else

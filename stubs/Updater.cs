@@ -2,12 +2,14 @@
 // Only the members the charger program uses. The update file holds
 // <version maj=".." min=".." bld=".." rev=".."/> and <download>exe url or file</download>;
 // it is read from the URL given, or, with fromServer false, from the USB folder
-// \Hard Disk\EverFlashUdte\. The running exe is kept in backup\ beside it before the new one
-// takes its place.
+// \Hard Disk\EverFlashUdte\. The exe of the program that creates the Updater is kept in backup\
+// beside it before the new one takes its place (the old file is unlinked, not overwritten, since
+// the running program has it mapped).
 using System;
 using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Xml;
 
 namespace WCE_AutoUpdate_DLL
@@ -16,8 +18,14 @@ namespace WCE_AutoUpdate_DLL
     {
         private const string UsbFolder = @"\Hard Disk\EverFlashUdte\";
         private readonly string url;
+        private readonly string exe;
 
-        public Updater(string url) { this.url = url; }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Updater(string url)
+        {
+            this.url = url;
+            exe = Assembly.GetCallingAssembly().Location;
+        }
 
         public Version CheckForXMLServerVersion()
         {
@@ -32,7 +40,6 @@ namespace WCE_AutoUpdate_DLL
             try { doc = Load(fromServer); } catch { return 2; }
             if (doc == null) return 2;
             Version newer = VersionOf(doc);
-            string exe = ExePath();
             if (newer == null || AssemblyName.GetAssemblyName(exe).Version.CompareTo(newer) >= 0) return 1;
             XmlNodeList download = doc.GetElementsByTagName("download");
             if (download.Count == 0) return 2;
@@ -47,18 +54,18 @@ namespace WCE_AutoUpdate_DLL
             string backup = Path.Combine(Path.GetDirectoryName(exe), "backup");
             Directory.CreateDirectory(backup);
             File.Copy(exe, Path.Combine(backup, Path.GetFileName(exe)), true);
-            File.Copy(temp, exe, true);
-            File.Delete(temp);
+            File.Delete(exe);
+            File.Move(temp, exe);
             return 0;
         }
 
         /// <summary>0 restored, 1 no backup.</summary>
         public byte RestaurarVersionAnterior()
         {
-            string exe = ExePath();
             string saved = Path.Combine(Path.Combine(Path.GetDirectoryName(exe), "backup"), Path.GetFileName(exe));
             if (!File.Exists(saved)) return 1;
-            File.Copy(saved, exe, true);
+            File.Delete(exe);
+            File.Copy(saved, exe);
             return 0;
         }
 
@@ -80,7 +87,5 @@ namespace WCE_AutoUpdate_DLL
             return new Version(int.Parse(v[0].Attributes["maj"].Value), int.Parse(v[0].Attributes["min"].Value),
                                int.Parse(v[0].Attributes["bld"].Value), int.Parse(v[0].Attributes["rev"].Value));
         }
-
-        private static string ExePath() { return Assembly.GetEntryAssembly().Location; }
     }
 }

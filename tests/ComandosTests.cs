@@ -24,20 +24,32 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(servidor.Pending, ms), "the charger did not connect");
             s = servidor.AcceptTcpClient().GetStream();
             s.ReadTimeout = 20000;
-            Assert.Contains("<LOGIN>", ServidorTests.Leer(s));
+            // Another thread (a fault, a keep-alive) may send first on the new connection.
+            string m;
+            do m = ServidorTests.Leer(s); while (!m.Contains("<LOGIN>"));
             ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
         }
 
         /// <summary>Sends a server command and returns the charger's message that carries its id.</summary>
         public string Pedir(string cuerpo)
         {
+            string id = Mandar(cuerpo);
+            string respuesta;
+            do respuesta = Siguiente(); while (!respuesta.Contains("id='" + id + "'"));
+            return respuesta;
+        }
+
+        /// <summary>Sends a server command that gets no answer; returns its id.</summary>
+        public string Mandar(string cuerpo)
+        {
             if (s == null) Conexion();
             string id = (siguiente++).ToString();
             ServidorTests.Enviar(s, "<command xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' id='" + id + "' timestamp='2026-12-14T10:00:00'>" + cuerpo + "</command>");
-            string respuesta;
-            do respuesta = ServidorTests.Leer(s); while (!respuesta.Contains("id='" + id + "'"));
-            return respuesta;
+            return id;
         }
+
+        /// <summary>The charger's next message.</summary>
+        public string Siguiente() { return ServidorTests.Leer(s); }
 
         public void Dispose() { servidor.Stop(); if (s != null) s.Close(); }
     }
@@ -165,6 +177,75 @@ namespace WCE_CHAdeMO.Tests
             // The console counts down, then INICIO connects and logs in again.
             servidor.Conexion(60000);
             Assert.False(ProgramMINOVAN.Rebooting);
+        }
+
+        [Fact]
+        public void CHARGE_SECTION_INFOMuestraElPrecioEnLaConsola()
+        {
+            servidor.Mandar("<SERVER_COMMAND><CHARGE_SECTION_INFO><Session_ID>S7</Session_ID><Session_Price>23.50</Session_Price></CHARGE_SECTION_INFO></SERVER_COMMAND>");
+            Assert.True(Programa.Esperar(() => p.Ui(() => ((System.Windows.Forms.TextBox)Programa.Info(typeof(Form2), "textBox77").GetValue(Form1.f2)).Text) == "23.50"));
+            Assert.Equal("S7", ProgramMINOVAN.sesion_de_carga_info.Session_Id);
+        }
+
+        [Fact]
+        public void CHARGE_SECTION_ENDSeConfirmaYElCargadorEnviaSuFinDeSesion()
+        {
+            Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><CHARGE_SECTION_END><Session_ID>S7</Session_ID></CHARGE_SECTION_END></SERVER_COMMAND>"));
+            string fin = servidor.Siguiente();
+            Assert.Contains("<CLIENT_COMMAND><CHARGE_SECTION_END><Session_ID>", fin);
+            Assert.Equal("000010", ProgramMINOVAN.estados.Get_Section_State());
+            Assert.False(ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO);
+        }
+
+        /// <summary>A maintenance mode set during a charge ends the session as ended by the server (ocCommand).</summary>
+        [Fact]
+        public void SET_MAINTENANCE_OP_MODEDuranteUnaCargaLaTerminaPorOrdenDelServidor()
+        {
+            ProgramMINOVAN.estados.Set_Section_State("000007");
+            try
+            {
+                servidor.Pedir("<SERVER_COMMAND><SET_MAINTENANCE_OP_MODE><op_mode>maintenance_on</op_mode></SET_MAINTENANCE_OP_MODE></SERVER_COMMAND>");
+                Assert.Equal("002002", ProgramMINOVAN.estados.Charge_End_State);
+                Assert.Contains("<Charge_End_State><ID>002002</ID></Charge_End_State>", servidor.Pedir("<STATES><Charge_End_State/></STATES>"));
+            }
+            finally
+            {
+                ProgramMINOVAN.estados.Set_Section_State("000004");
+                ProgramMINOVAN.estados.Set_Charge_End_State("002001");
+                servidor.Pedir("<SERVER_COMMAND><SET_MAINTENANCE_OP_MODE><op_mode>maintenance_off</op_mode></SET_MAINTENANCE_OP_MODE></SERVER_COMMAND>");
+            }
+        }
+
+        /// <summary>The firmware file and its MD5 file come from a plain HTTP server on this machine into almacenxml.</summary>
+        [Fact]
+        public void GET_FW_UPDATEDescargaElFicheroDelServidorHTTP()
+        {
+            string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "firmware");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "fw.bin"), "FIRMWARE 2.0");
+            File.WriteAllText(Path.Combine(carpeta, "fw.md5"), "0123456789abcdef");
+            string raiz = carpeta;
+            while (!File.Exists(Path.Combine(raiz, "stubs", "servidor_actualizaciones.py"))) raiz = Path.GetDirectoryName(raiz);
+            System.Diagnostics.Process http = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + Path.Combine(raiz, "stubs", "servidor_actualizaciones.py") + "\" 8089 \"" + carpeta + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                Assert.StartsWith("-- update server", http.StandardOutput.ReadLine());
+                Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><GET_FW_UPDATE target='CP'><FW_File user='u' pwd='p' transfertype='HTTP' servername='127.0.0.1:8089' port='8089'><File_Name>fw.bin</File_Name><File_MD5>fw.md5</File_MD5></FW_File></GET_FW_UPDATE></SERVER_COMMAND>"));
+                p.Responder(System.Windows.Forms.DialogResult.OK);
+                Assert.Contains("<ID>1006</ID>", servidor.Siguiente());
+                Assert.Contains("<ID>1000</ID>", servidor.Siguiente());
+                Assert.Equal("FIRMWARE 2.0", File.ReadAllText(Programa.Carpeta + "almacenxml\\fw.bin"));
+                Assert.Equal("0123456789abcdef", File.ReadAllText(Programa.Carpeta + "almacenxml\\fw.md5"));
+            }
+            finally { http.Kill(); }
+        }
+
+        [Fact]
+        public void FW_UPDATEConfirmaYAvisaDeLaCargaYDelReinicio()
+        {
+            Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><FW_UPDATE/></SERVER_COMMAND>"));
+            Assert.Contains("<ID>1502</ID>", servidor.Siguiente());
+            Assert.Contains("<ID>1500</ID>", servidor.Siguiente());
         }
     }
 }

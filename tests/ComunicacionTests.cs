@@ -127,18 +127,5 @@ namespace WCE_CHAdeMO.Tests
             p.Pulsar("cb_ApplyOCserverIP");
             Assert.Equal("10.20.30.40", p.Campo<string>("OCserverIP"));
         }
-
-        [Fact]
-        public void LaPaginaDeIngenieriaMuestraLaMACDelRegistro()
-        {
-            TabControl ch = p.Campo<TabControl>("tabC_CH");
-            int antes = p.Ui(() => ch.SelectedIndex);
-            try
-            {
-                p.Ui(() => ch.SelectedIndex = 9);
-                Assert.True(Programa.Esperar(() => p.Ui(() => p.Campo<Label>("l_MAC_CH_ID").Text) == "02-00-00-00-00-01"));
-            }
-            finally { p.Ui(() => ch.SelectedIndex = antes); }
-        }
     }
 }

@@ -59,6 +59,9 @@ namespace WCE_CHAdeMO.Tests
                 File.WriteAllText("/FFSDISK/WinCE/BatN10_EV/" + bat, "#!/bin/sh\necho " + bat + " >> " + Ejecutados + "\n");
                 Process.Start("chmod", "+x /FFSDISK/WinCE/BatN10_EV/" + bat).WaitForExit();
             }
+            Directory.CreateDirectory("/FFSDISK/Games");
+            File.Copy(Path.Combine(raiz, "stubs", "Games", "Solitare.exe"), "/FFSDISK/Games/Solitare.exe", true);
+            Process.Start("chmod", "+x /FFSDISK/Games/Solitare.exe").WaitForExit();
             Bus = new Simulador(Path.Combine(raiz, "stubs", "vehiculo_placa.py"));
             ManualResetEvent listo = new ManualResetEvent(false);
             Exception fallo = null;
@@ -129,11 +132,22 @@ namespace WCE_CHAdeMO.Tests
         public void PulsarYResponder(string control, DialogResult respuesta)
         {
             Control c = Campo<Control>(control);
-            Form.BeginInvoke(new Action(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty })));
+            bool hecho = false;
+            Form.BeginInvoke(new Action(() =>
+            {
+                try { typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty }); }
+                finally { hecho = true; }
+            }));
+            Responder(respuesta);
+            Assert.True(Esperar(() => hecho, 30000), "the click did not end");
+        }
+
+        /// <summary>Answers the message box the program has open, on whichever thread shows it.</summary>
+        public void Responder(DialogResult respuesta)
+        {
             Form caja = null;
             Assert.True(Esperar(() => (caja = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null), "no message box");
-            Ui(() => caja.DialogResult = respuesta);
-            Ui(() => { });
+            caja.Invoke(new Action(() => caja.DialogResult = respuesta));
         }
 
         /// <summary>The language button whose Tag selects that language (1000 Spanish ... 1005 custom).</summary>
