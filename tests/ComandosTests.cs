@@ -194,7 +194,7 @@ namespace WCE_CHAdeMO.Tests
             string fin = servidor.Siguiente();
             Assert.Contains("<CLIENT_COMMAND><CHARGE_SECTION_END><Session_ID>", fin);
             Assert.Equal("000010", ProgramMINOVAN.estados.Get_Section_State());
-            Assert.False(ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO);
+            Assert.True(Programa.Esperar(() => !ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO), "the session stays open");
         }
 
         /// <summary>A maintenance mode set during a charge ends the session as ended by the server (ocCommand).</summary>
@@ -246,6 +246,38 @@ namespace WCE_CHAdeMO.Tests
             Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><FW_UPDATE/></SERVER_COMMAND>"));
             Assert.Contains("<ID>1502</ID>", servidor.Siguiente());
             Assert.Contains("<ID>1500</ID>", servidor.Siguiente());
+        }
+
+        /// <summary>The console's buttons that send a message send it on the charger's connection.</summary>
+        [Fact]
+        public void LosBotonesDeLaConsolaEnvianSuMensaje()
+        {
+            servidor.Pedir("<STATES><Section_State/></STATES>");
+            string[,] botones = {
+                { "button12", "<LOGIN>" }, { "button13", "<CHARGE_SECTION_START" }, { "button11", "<CHARGE_SECTION_START" },
+                { "button8", "<SYSTEM_FAULT" }, { "button3", "<SYSTEM_FAULT" }, { "button7", "<CHARGE_SECTION_END" } };
+            for (int i = 0; i < botones.GetLength(0); i++)
+            {
+                p.Pulsar(ServidorTests.Consola<System.Windows.Forms.Control>(botones[i, 0]));
+                string m;
+                do m = servidor.Siguiente(); while (m.Contains("<KEEPALIVE"));
+                Assert.Contains(botones[i, 1], m);
+            }
+            p.Pulsar(ServidorTests.Consola<System.Windows.Forms.Control>("button10"));
+            Assert.Equal("000007", ProgramMINOVAN.estados.Section_State);
+            p.Pulsar(ServidorTests.Consola<System.Windows.Forms.Control>("button9"));
+            Assert.Equal("000004", ProgramMINOVAN.estados.Section_State);
+        }
+
+        [Fact]
+        public void AUTHENTICATEDeLaConsolaEnviaLaTarjetaTecleada()
+        {
+            servidor.Pedir("<STATES><Section_State/></STATES>");
+            System.Windows.Forms.Control tarjeta = ServidorTests.Consola<System.Windows.Forms.Control>("textBox87");
+            p.Ui(() => tarjeta.Text = "04A1B2C3D4");
+            p.Pulsar(ServidorTests.Consola<System.Windows.Forms.Control>("button5"));
+            Assert.Contains("<AUTHENTICATE type='START'> <Rfid_uid>04A1B2C3D4</Rfid_uid>", servidor.Siguiente());
+            Assert.Equal("04A1B2C3D4", ProgramMINOVAN.RFID_LEIDO);
         }
     }
 }

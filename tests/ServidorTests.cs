@@ -18,7 +18,7 @@ namespace WCE_CHAdeMO.Tests
 
         public const string Ack = "<commandAck xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' id='1' timestamp='2026-12-14T10:00:00'><result>{0}</result></commandAck>";
 
-        private T Consola<T>(string nombre) { return (T)Programa.Info(typeof(Form2), nombre).GetValue(Form1.f2); }
+        public static T Consola<T>(string nombre) { return (T)Programa.Info(typeof(Form2), nombre).GetValue(Form1.f2); }
 
         public static string Leer(NetworkStream s)
         {
