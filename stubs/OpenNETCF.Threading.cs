@@ -12,7 +12,9 @@ namespace OpenNETCF.Threading
         public Thread2(ThreadStart start) { thread = new Thread(start); }
 
         public bool IsBackground { get { return thread.IsBackground; } set { thread.IsBackground = value; } }
-        public ThreadPriority Priority { get { return thread.Priority; } set { thread.Priority = value; } }
+        // Like the native thread handle Thread2 wraps, an ended thread takes a priority without
+        // complaint (System.Threading throws ThreadStateException there).
+        public ThreadPriority Priority { get { return thread.Priority; } set { if (thread.IsAlive) thread.Priority = value; } }
         public bool IsAlive { get { return thread.IsAlive; } }
 
         public void Start() { thread.Start(); }

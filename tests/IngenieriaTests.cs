@@ -69,6 +69,8 @@ namespace WCE_CHAdeMO.Tests
             Assert.Equal("Open1 OK v1", p.Ui(() => abierto.Text));
             p.Pulsar("StatusButton1");
             Assert.StartsWith("CID1: 100 kbit/s", p.Ui(() => p.Campo<Label>("StatusLabel1").Text));
+            p.Pulsar("StatusButton2");
+            Assert.StartsWith("CID2: 500 kbit/s", p.Ui(() => p.Campo<Label>("StatusLabel2").Text));
         }
 
         [Fact]
