@@ -670,12 +670,12 @@ namespace WCE_CHAdeMO
                         if (estado_cargador == false)
                         {
                             ProgramMINOVAN.ultimo_comando_enviado = "CHARGE_SECTION_END";
+                            ProgramMINOVAN.estados.Set_Charge_End_State("002002");
                             CHARGE_SECTION_END end = new CHARGE_SECTION_END();
 
                             end.Crear_XML_de_Charge_Section_End_OBJ_1_FASE();
                             end.Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
 
-                            ProgramMINOVAN.estados.Set_Charge_End_State("002002");
                             ProgramMINOVAN.estados.Get_Section_State();
                         }
                         else
@@ -735,12 +735,12 @@ namespace WCE_CHAdeMO
                         if (estado_cargador2 == false)
                         {
                             ProgramMINOVAN.ultimo_comando_enviado = "CHARGE_SECTION_END";
+                            ProgramMINOVAN.estados.Set_Charge_End_State("002002");
                             CHARGE_SECTION_END end = new CHARGE_SECTION_END();
 
                             end.Crear_XML_de_Charge_Section_End_OBJ_1_FASE();
                             end.Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
 
-                            ProgramMINOVAN.estados.Set_Charge_End_State("002002");
                             ProgramMINOVAN.estados.Get_Section_State();
                         }
                         else

@@ -197,15 +197,17 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => !ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO), "the session stays open");
         }
 
-        /// <summary>A maintenance mode set during a charge ends the session as ended by the server (ocCommand).</summary>
+        /// <summary>A maintenance mode set during a charge ends the session, reported as ended by the server (ocCommand).</summary>
         [Fact]
         public void SET_MAINTENANCE_OP_MODEDuranteUnaCargaLaTerminaPorOrdenDelServidor()
         {
             ProgramMINOVAN.estados.Set_Section_State("000007");
             try
             {
-                servidor.Pedir("<SERVER_COMMAND><SET_MAINTENANCE_OP_MODE><op_mode>maintenance_on</op_mode></SET_MAINTENANCE_OP_MODE></SERVER_COMMAND>");
-                Assert.Equal("002002", ProgramMINOVAN.estados.Charge_End_State);
+                servidor.Mandar("<SERVER_COMMAND><SET_MAINTENANCE_OP_MODE><op_mode>maintenance_on</op_mode></SET_MAINTENANCE_OP_MODE></SERVER_COMMAND>");
+                string fin;
+                do fin = servidor.Siguiente(); while (!fin.Contains("<CHARGE_SECTION_END>"));
+                Assert.Contains("<Charge_End_State> <ID>002002</ID>", fin);
                 Assert.Contains("<Charge_End_State><ID>002002</ID></Charge_End_State>", servidor.Pedir("<STATES><Charge_End_State/></STATES>"));
             }
             finally
