@@ -78,13 +78,10 @@ namespace WCE_CHAdeMO.Tests
             string carpeta = Path.Combine(Path.GetDirectoryName(exe), "servidor_actualizaciones");
             Version(carpeta, "http://update-server.example/WCE_CHAdeMO.exe");
             byte[] nueva = Nueva(Path.Combine(carpeta, "WCE_CHAdeMO.exe"));
-            string raiz = Path.GetDirectoryName(exe);
-            while (!File.Exists(Path.Combine(raiz, "stubs", "servidor_actualizaciones.py"))) raiz = Path.GetDirectoryName(raiz);
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:8088");
-            Process servidor = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(raiz, "stubs", "servidor_actualizaciones.py") + "\" 8088 \"" + carpeta + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            Process servidor = Programa.ServidorHttp(8088, carpeta);
             try
             {
-                Assert.StartsWith("-- update server", servidor.StandardOutput.ReadLine());
                 p.Ui(() => p.Campo<RadioButton>("rB_IP").Checked = true);
                 p.Pulsar("bCheckforUpdate");
                 Assert.Equal("v9999", p.Ui(() => p.Campo<Label>("l_SWverNEW").Text));

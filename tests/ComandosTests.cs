@@ -226,12 +226,9 @@ namespace WCE_CHAdeMO.Tests
             Directory.CreateDirectory(carpeta);
             File.WriteAllText(Path.Combine(carpeta, "fw.bin"), "FIRMWARE 2.0");
             File.WriteAllText(Path.Combine(carpeta, "fw.md5"), "0123456789abcdef");
-            string raiz = carpeta;
-            while (!File.Exists(Path.Combine(raiz, "stubs", "servidor_actualizaciones.py"))) raiz = Path.GetDirectoryName(raiz);
-            System.Diagnostics.Process http = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + Path.Combine(raiz, "stubs", "servidor_actualizaciones.py") + "\" 8089 \"" + carpeta + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            System.Diagnostics.Process http = Programa.ServidorHttp(8089, carpeta);
             try
             {
-                Assert.StartsWith("-- update server", http.StandardOutput.ReadLine());
                 Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><GET_FW_UPDATE target='CP'><FW_File user='u' pwd='p' transfertype='HTTP' servername='127.0.0.1:8089' port='8089'><File_Name>fw.bin</File_Name><File_MD5>fw.md5</File_MD5></FW_File></GET_FW_UPDATE></SERVER_COMMAND>"));
                 p.Responder(System.Windows.Forms.DialogResult.OK);
                 Assert.Contains("<ID>1006</ID>", servidor.Siguiente());

@@ -42,16 +42,14 @@ namespace WCE_CHAdeMO.Tests
             Instalar(Path.Combine(aqui, "datos"), Carpeta);
             File.Delete(Carpeta + "Demo.cfg");      // the tests run the program in normal mode
             File.Delete(Tarjeta);
-            string raiz = aqui;
-            while (!File.Exists(Path.Combine(raiz, "stubs", "lector_rfid.py"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-            lector = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Path.Combine(raiz, "stubs", "lector_rfid.py") + "\" COM3: " + Tarjeta + " > lector_rfid.log 2>&1'") { UseShellExecute = false });
+            lector = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Stub("lector_rfid.py") + "\" COM3: " + Tarjeta + " > lector_rfid.log 2>&1'") { UseShellExecute = false });
             Assert.True(Esperar(() => File.Exists("COM3:")), "no RFID reader stand-in");
             File.Delete("modem_gsm.log");
             ReiniciarModem();
             string registro = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
             Assert.True(registro != null, "MONO_REGISTRY_PATH is not set: run the tests with test.sh");
             if (Directory.Exists(registro)) Directory.Delete(registro, true);
-            Instalar(Path.Combine(raiz, "stubs", "registro"), registro + "/");
+            Instalar(Stub("registro"), registro + "/");
             File.Delete(Ejecutados);
             Directory.CreateDirectory("/FFSDISK/WinCE/BatN10_EV");
             foreach (string bat in new[] { "Reboot.bat", "RegSave.bat", "Touch.bat" })
@@ -60,9 +58,9 @@ namespace WCE_CHAdeMO.Tests
                 Process.Start("chmod", "+x /FFSDISK/WinCE/BatN10_EV/" + bat).WaitForExit();
             }
             Directory.CreateDirectory("/FFSDISK/Games");
-            File.Copy(Path.Combine(raiz, "stubs", "Games", "Solitare.exe"), "/FFSDISK/Games/Solitare.exe", true);
+            File.Copy(Stub("Games/Solitare.exe"), "/FFSDISK/Games/Solitare.exe", true);
             Process.Start("chmod", "+x /FFSDISK/Games/Solitare.exe").WaitForExit();
-            Bus = new Simulador(Path.Combine(raiz, "stubs", "vehiculo_placa.py"));
+            Bus = new Simulador(Stub("vehiculo_placa.py"));
             ManualResetEvent listo = new ManualResetEvent(false);
             Exception fallo = null;
             Thread ui = new Thread(() =>
@@ -91,12 +89,26 @@ namespace WCE_CHAdeMO.Tests
         /// <summary>Switches the modem stand-in off and on: its SIM asks for the PIN (1234) again.</summary>
         public void ReiniciarModem()
         {
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "stubs", "modem_gsm.py"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
             if (modem != null) { modem.Kill(); modem.WaitForExit(); }
             File.Delete("COM2:");
-            modem = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Path.Combine(raiz, "stubs", "modem_gsm.py") + "\" COM2: 1234 " + Sms + " >> modem_gsm.log 2>&1'") { UseShellExecute = false });
+            modem = Process.Start(new ProcessStartInfo("sh", "-c 'exec python3 \"" + Stub("modem_gsm.py") + "\" COM2: 1234 " + Sms + " >> modem_gsm.log 2>&1'") { UseShellExecute = false });
             Assert.True(Esperar(() => File.Exists("COM2:")), "no modem stand-in");
+        }
+
+        /// <summary>The path of a file or folder of stubs/, found upward from the tests' folder.</summary>
+        public static string Stub(string nombre)
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(raiz, "stubs"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            return Path.Combine(raiz, "stubs", nombre);
+        }
+
+        /// <summary>Starts the plain HTTP server stand-in on this machine, serving a folder.</summary>
+        public static Process ServidorHttp(int puerto, string carpeta)
+        {
+            Process http = Process.Start(new ProcessStartInfo("python3", "\"" + Stub("servidor_actualizaciones.py") + "\" " + puerto + " \"" + carpeta + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.StartsWith("-- update server", http.StandardOutput.ReadLine());
+            return http;
         }
 
         /// <summary>The shipped files, as shipped: the tests check the shipped data.</summary>
@@ -112,9 +124,7 @@ namespace WCE_CHAdeMO.Tests
         /// <summary>Lays one of stubs/tarjetas/ on the RFID reader stand-in.</summary>
         public static void Presentar(string tarjeta)
         {
-            string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(raiz, "stubs", "tarjetas"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
-            File.Copy(Path.Combine(raiz, "stubs", "tarjetas", tarjeta), Tarjeta, true);
+            File.Copy(Stub("tarjetas/" + tarjeta), Tarjeta, true);
         }
 
         /// <summary>Clicks a control, on the UI thread, as a touch on the panel does.</summary>
