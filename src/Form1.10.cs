@@ -357,6 +357,10 @@ namespace WCE_CHAdeMO
             //----------------------devolvemos estado anterior ------------------------------------------//
             CtrlFocusedAux.BackColor = CtrlFocusedAuxBackColor;
             (CtrlFocusedAux as TextBox).PasswordChar = CtrlFocusedAuxPasswordChar;
+            // The touch that opened the keyboard leaves the field holding the mouse capture once
+            // its press has been handled; it is released then, or every later touch goes to the field.
+            Control campo = CtrlFocusedAux;
+            campo.BeginInvoke((MethodInvoker)delegate { campo.Capture = false; });
             
  
         

@@ -50,28 +50,37 @@ namespace WCE_CHAdeMO.Tests
             Assert.Equal(CCS_CANmsg.H00C_toCCS.VdcLinkMin, (ushort)(trama.Item1[0] * 256 + trama.Item1[1]));
         }
 
+        /// <summary>
+        /// Touched on the display, as the panel is: the field opens the keyboard, its keys write
+        /// into the field, and once ENTER has closed it the next touch does its own job (MINOVAN
+        /// opens the console) instead of opening the keyboard again.
+        /// </summary>
         [Fact]
         public void ElTecladoEnPantallaEscribeEnElCampoEnfocado()
         {
             TextBox apn = p.Campo<TextBox>("tB_gsmapn");
-            string antes = p.Ui(() => { apn.Text = "x"; return apn.Text; });
-            p.Ui(() =>
+            p.Pulsar("cB_GSM_ON");
+            p.Ui(() => { Form1.f2.Hide(); p.Campo<TabControl>("tabC_CH").SelectedIndex = 9; p.Campo<TabControl>("tabC_ING").SelectedIndex = 3; p.Campo<TabControl>("tabC_GSM").SelectedIndex = 0; apn.Text = "x"; });
+            Func<Form> teclado = () => p.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is KeyQwertyForm));
+            try
             {
-                Form1.CtrlFocusedAux = apn;
-                Form1.CtrlFocusedAuxBackColor = apn.BackColor;
-                Timer pulsar = new Timer { Interval = 200 };
-                pulsar.Tick += (s, e) =>
-                {
-                    Form teclado = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is KeyQwertyForm);
-                    if (teclado == null) return;
-                    pulsar.Stop();
-                    foreach (string tecla in new[] { "SHIFT", "A", "P", "N", "DEL", "1", "ENTER" })
-                        teclado.Controls.Cast<Control>().OfType<Button>().First(b => b.Text == tecla).PerformClick();
-                };
-                pulsar.Start();
-                p.Llamar("ShowGHqwertyKeyb", false);
-            });
-            Assert.Equal(antes + "ap1", p.Ui(() => apn.Text));
+                p.Tocar(apn);
+                Form abierto = null;
+                Assert.True(Programa.Esperar(() => (abierto = teclado()) != null), "the field did not open the keyboard");
+                foreach (string tecla in new[] { "SHIFT", "A", "P", "N", "DEL", "1", "ENTER" })
+                    p.Tocar(p.Ui(() => abierto.Controls.Cast<Control>().First(b => b.Text == tecla)));
+                Assert.True(Programa.Esperar(() => teclado() == null), "ENTER did not close the keyboard");
+                Assert.Equal("xap1", p.Ui(() => apn.Text));
+                p.Tocar(p.Campo<Control>("b_MINOVAN"));
+                Assert.True(Programa.Esperar(() => p.Ui(() => Form1.f2.Visible)), "MINOVAN did not open the console");
+                Assert.Null(teclado());
+            }
+            finally
+            {
+                Form abierto = teclado();
+                if (abierto != null) abierto.Invoke(new Action(() => abierto.DialogResult = DialogResult.Cancel));
+                p.Ui(() => Form1.f2.Hide());
+            }
         }
     }
 }

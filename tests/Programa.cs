@@ -135,6 +135,13 @@ namespace WCE_CHAdeMO.Tests
 
         public void Pulsar(string control) { Pulsar(Campo<Control>(control)); }
 
+        /// <summary>Touches a control where it stands on the display (xdotool on the X display).</summary>
+        public void Tocar(Control c)
+        {
+            System.Drawing.Point punto = Ui(() => c.PointToScreen(new System.Drawing.Point(c.Width / 2, c.Height / 2)));
+            Process.Start("xdotool", "mousemove " + punto.X + " " + punto.Y + " click 1").WaitForExit();
+        }
+
         /// <summary>
         /// Clicks a control whose handler opens a message box, and answers the box with the button
         /// that gives this result; returns once the handler has ended.
