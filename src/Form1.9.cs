@@ -498,6 +498,7 @@ namespace WCE_CHAdeMO
                     regist2.SetValue("SubNetMask", nUD_mask1.Value.ToString() + "." + nUD_mask2.Value.ToString() + "." + nUD_mask3.Value.ToString() + "." + nUD_mask4.Value.ToString());
                     regist2.SetValue("DefaultGateway", nUD_GWay1.Value.ToString() + "." + nUD_GWay2.Value.ToString() + "." + nUD_GWay3.Value.ToString() + "." + nUD_GWay4.Value.ToString());
                 }
+                regist2.Close();    // la clave llega al almacen del registro antes de RegSave.bat y del reinicio
 
                 CMC_Register_Save();
                 CMC_Reboot_System();

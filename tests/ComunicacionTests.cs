@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.Win32;
 using OpenNETCF.Net;
 using WCE_CHAdeMO;
@@ -18,6 +19,14 @@ namespace WCE_CHAdeMO.Tests
         private void Valor(string campo, decimal v) { NumericUpDown n = p.Campo<NumericUpDown>(campo); p.Ui(() => n.Value = v); }
         private void Texto(string campo, string t) { Control c = p.Campo<Control>(campo); p.Ui(() => c.Text = t); }
 
+        /// <summary>A value of the TcpIp key as the registry's store holds it: what the program reads after the reboot.</summary>
+        private static string Guardado(string nombre)
+        {
+            XmlDocument store = new XmlDocument();
+            store.Load(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") + "/LocalMachine/comm/dm9ce1/parms/tcpip/values.xml");
+            return store.SelectSingleNode("/values/value[@name='" + nombre + "']").InnerText;
+        }
+
         [Fact]
         public void APPLYDeETHEscribeElRegistroYReiniciaConOSinDHCP()
         {
@@ -30,11 +39,10 @@ namespace WCE_CHAdeMO.Tests
             }
             File.Delete(Programa.Ejecutados);
             p.PulsarYResponder("cB_ApplyETHcfg", DialogResult.OK);
-            RegistryKey tcpip = Registry.LocalMachine.OpenSubKey("Comm\\DM9CE1\\Parms\\TcpIp");
-            Assert.Equal(0, tcpip.GetValue("EnableDHCP"));
-            Assert.Equal("10.1.2.30", tcpip.GetValue("IpAddress"));
-            Assert.Equal("255.255.255.0", tcpip.GetValue("SubNetMask"));
-            Assert.Equal("10.1.2.1", tcpip.GetValue("DefaultGateway"));
+            Assert.Equal("0", Guardado("EnableDHCP"));
+            Assert.Equal("10.1.2.30", Guardado("IpAddress"));
+            Assert.Equal("255.255.255.0", Guardado("SubNetMask"));
+            Assert.Equal("10.1.2.1", Guardado("DefaultGateway"));
             Assert.True(Programa.Esperar(() => File.Exists(Programa.Ejecutados) && File.ReadAllText(Programa.Ejecutados) == "RegSave.bat\nReboot.bat\n"), "RegSave.bat and Reboot.bat did not run");
 
             p.Pulsar("cB_DHCPenabled");
@@ -42,10 +50,10 @@ namespace WCE_CHAdeMO.Tests
             {
                 Assert.False(p.Ui(() => p.Campo<NumericUpDown>("nUD_IP1").Enabled));
                 p.PulsarYResponder("cB_ApplyETHcfg", DialogResult.Cancel);
-                Assert.Equal(0, tcpip.GetValue("EnableDHCP"));
+                Assert.Equal("0", Guardado("EnableDHCP"));
                 p.PulsarYResponder("cB_ApplyETHcfg", DialogResult.OK);
-                Assert.Equal(1, tcpip.GetValue("EnableDHCP"));
-                Assert.Equal("10.1.2.30", tcpip.GetValue("IpAddress"));
+                Assert.Equal("1", Guardado("EnableDHCP"));
+                Assert.Equal("10.1.2.30", Guardado("IpAddress"));
             }
             finally { p.Pulsar("cB_DHCPenabled"); }
         }
