@@ -156,7 +156,14 @@ namespace WCE_CHAdeMO
                                                 // El servidor central autentica la tarjeta leida antes de seguir.
                                                 ProgramMINOVAN.estados.Set_RFID_UID_last_read(GlobalsRFID.UIDTarjeta);
                                                 l_RFIDresult.Invoke(new EventHandler(Worker_RFIDautenticate_MINOVAN));
-                                                tabC_CH.Invoke(new EventHandler(Worker_RFIDpassed_User));
+                                                // Pasa con la sesion abierta (1) o sin servidor (0); sin sesion (2) o no autorizada (3) no.
+                                                if (ResultAutenticaRfidMINOVAN <= 1) tabC_CH.Invoke(new EventHandler(Worker_RFIDpassed_User));
+                                                else
+                                                {
+                                                    bPassed = false;
+                                                    System.Threading.Thread.Sleep(4000);
+                                                    l_RFIDresult.BeginInvoke(new EventHandler(Worker_RFIDhide));
+                                                }
                                             }
                                         }
                                     }

@@ -24,13 +24,18 @@ namespace WCE_CHAdeMO.Tests
         /// <summary>Chooses Spanish, which starts the wait for a card on the RFID screen.</summary>
         private void ElegirIdioma()
         {
+            // Readings settle in the first seconds after the start, and a fault page shown meanwhile clears the language.
+            Assert.True(Programa.Esperar(() => p.Campo<ulong>("ticstime") > 24, 30000), "the charger did not settle");
             Control espanol = p.BotonIdioma("1000");
             p.Ui(() => { p.Campo<TabControl>("tabC_CH").SelectedIndex = 0; p.Llamar("Language_button_Click", espanol, EventArgs.Empty, true); });
             Assert.True(Programa.Esperar(() => p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex == 1)), "not on the RFID screen: " + p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex) + " etapa " + p.Campo<byte>("EtapaCH") + " ccs " + p.Campo<bool>("bfalloCAN_CCS") + " rfid " + p.Campo<bool>("bNoLectorRFID") + " com " + p.Campo<bool>("bCOM3opentError") + " lang " + p.Campo<bool>("bSelectedLanguage"));
         }
 
-        [Fact]
-        public void UnaTarjetaDeUsuarioReservaElImporteYSeAutenticaEnElServidor()
+        /// <summary>
+        /// With a listener playing the central server, logged in: a user card on the reader, its
+        /// amount reserved on the card and its AUTHENTICATE received; then the server answers.
+        /// </summary>
+        private void AutenticarEnElServidor(Action<NetworkStream> responder)
         {
             TcpListener servidor = new TcpListener(IPAddress.Loopback, 8282);
             servidor.Start();
@@ -50,13 +55,8 @@ namespace WCE_CHAdeMO.Tests
                 while (!autenticar.Contains("<AUTHENTICATE")) autenticar = ServidorTests.Leer(s);
                 Assert.Contains("<Rfid_uid> 04 A1 B2 C3 D4</Rfid_uid>", autenticar);
                 Assert.Contains("0A=  50  10C001  GH", File.ReadAllText(Programa.Tarjeta));
-
                 // The program waits for the answer on its UI thread: nothing here may wait on that thread first.
-                ServidorTests.Enviar(s, Cabecera("7") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND></command>");
-                ServidorTests.Enviar(s, Cabecera("8") + "<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>S1</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND></command>");
-                Assert.True(Programa.Esperar(() => p.Campo<bool>("bRFIDverified"), 30000), "the card was not accepted");
-                Assert.Equal(1, p.Campo<byte>("ResultAutenticaRfidMINOVAN"));
-                Assert.Equal("JUAN GARCIA", p.Ui(() => p.Campo<Label>("l_TitularTjta").Text));
+                responder(s);
             }
             finally
             {
@@ -64,6 +64,35 @@ namespace WCE_CHAdeMO.Tests
                 if (cargador != null) cargador.Close();
                 servidor.Stop();
             }
+        }
+
+        [Fact]
+        public void UnaTarjetaDeUsuarioReservaElImporteYSeAutenticaEnElServidor()
+        {
+            AutenticarEnElServidor(s =>
+            {
+                ServidorTests.Enviar(s, Cabecera("7") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND></command>");
+                ServidorTests.Enviar(s, Cabecera("8") + "<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>S1</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND></command>");
+                Assert.True(Programa.Esperar(() => p.Campo<bool>("bRFIDverified"), 30000), "the card was not accepted");
+                Assert.Equal(1, p.Campo<byte>("ResultAutenticaRfidMINOVAN"));
+                Assert.Equal("JUAN GARCIA", p.Ui(() => p.Campo<Label>("l_TitularTjta").Text));
+            });
+        }
+
+        [Fact]
+        public void UnaTarjetaQueElServidorNoAutorizaNoSeAcepta()
+        {
+            AutenticarEnElServidor(s =>
+            {
+                ServidorTests.Enviar(s, Cabecera("9") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>notOK</result></AUTH_RESULT></SERVER_COMMAND></command>");
+                Label resultado = p.Campo<Label>("l_RFIDresult");
+                Assert.True(Programa.Esperar(() => p.Ui(() => resultado.Text == "TARJETA NO AUTORIZADA" && resultado.Visible), 20000), "no refusal shown: " + p.Ui(() => resultado.Text));
+                Assert.Equal(3, p.Campo<byte>("ResultAutenticaRfidMINOVAN"));
+                Assert.True(Programa.Esperar(() => !p.Ui(() => resultado.Visible), 10000), "the refusal stays");
+                Assert.False(p.Campo<bool>("bRFIDverified"));
+                Assert.True(p.Campo<bool>("bRFIDLoopEnMarcha"), "the reader no longer waits for a card");
+                Assert.Equal(1, p.Ui(() => p.Campo<TabControl>("tabC_CH").SelectedIndex));
+            });
         }
 
         [Fact]
