@@ -154,6 +154,7 @@ namespace WCE_CHAdeMO
                         ProgramMINOVAN.KeepAliveTimer = 0;
 
                         ProgramMINOVAN.PARARLOGIN = false;
+                        ProgramMINOVAN.resLogin = false;    // el nuevo LOGIN espera su propio ack
                         ProgramMINOVAN.c.Iniciar_hilo_de_hacer_Login();
                         System.Threading.Thread.Sleep(2000);
                         ProgramMINOVAN.c.Iniciar_hilo_de_Keep_Alive();

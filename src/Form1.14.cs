@@ -428,19 +428,21 @@ namespace WCE_CHAdeMO
         {
             // Datos de la devolución de datos de la Carga (DETAILED INFORMATION OF CHARGE END)
             Session_ID = ProgramMINOVAN.sesion_de_carga_iniciada.Session_ID;
-            // Both meter fields are set to the same placeholder value.
-            Meter_Abs = Meter_current_Sesion = "200"; // por ahora lo dejamos así
+            // Contador de la placa de potencia (Eo, en Ws) y energia de la recarga (resumen, en kWh), en Wh.
+            Meter_Abs = Convert.ToString((long)(CCS_CANmsg.H004_fromCCS.Eo / 3600));
+            Meter_current_Sesion = Convert.ToString(Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000));
             e_unit = "Wh";
             Charge_End_State_ID = ProgramMINOVAN.estados.Charge_End_State;
             parameter_No = "valor de No";
             parameter_Value = "valor de Value";
             Charge_End_State_Text = Calcula_Texto_de_ID_de_Charge_End_State(Charge_End_State_ID);
-            Charging_time = "600";
+            string[] tiempo = (DatosRecarga.TimeCHdato ?? "0 : 0").Split(':');    // "mm : ss" del resumen
+            Charging_time = Convert.ToString(Convert.ToInt32(tiempo[0]) * 60 + Convert.ToInt32(tiempo[1]));
             Ct_unit = "Second";
             Tot_bat_capacity = ProgramMINOVAN.estados.CDM_TotalBatteryCapacity;
             Tbc_unit = ProgramMINOVAN.estados.CDM_TotalBatteryCapacity_e_unit;
-            SOC_ini = "10%";
-            SOC_end = "80%";
+            SOC_ini = DatosRecarga.SoCinidato + "%";
+            SOC_end = DatosRecarga.SoCfindato + "%";
         }
 
         /// <summary>

@@ -564,6 +564,7 @@ namespace WCE_CHAdeMO
 							SoC_Alcanzado_decimal = (double)EV_CANmsg.H102_fromEV.RemBatCap / (double)EV_CANmsg.H100_fromEV.TotBatCap * 100;
 							SoC_Alcanzado = (int)SoC_Alcanzado_decimal;
 							DatosRecarga.SoCinidato = SoC_Alcanzado;
+							if (ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO) ProgramMINOVAN.inicia_carga();   // sesion abierta por el servidor
 							
 							do
 							{
@@ -898,6 +899,7 @@ namespace WCE_CHAdeMO
 							}
 							bEn_CAN2_RX_EV = false;
 							bContinue2Etap32 = false;
+							if (ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO) ProgramMINOVAN.parar_carga();    // fin de la sesion al servidor, con los datos del resumen
 							p_Resume.BeginInvoke(new EventHandler(WorkerShowResumen)); // Mostrar resumen aquí.
 							inicioa = ticstime2;
 							do { Thread.Sleep(100); }

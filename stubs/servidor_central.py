@@ -22,6 +22,7 @@ actual = None
 
 
 def leer(conexion):
+    global actual
     pendiente = b""
     while True:
         try:
@@ -30,6 +31,8 @@ def leer(conexion):
             datos = b""
         if not datos:
             print("-- charger closed the connection", flush=True)
+            if actual is conexion:
+                actual = None
             return
         pendiente += datos
         while b"\0" in pendiente:
@@ -52,12 +55,17 @@ threading.Thread(target=aceptar, daemon=True).start()
 print("-- listening on 127.0.0.1:%d" % puerto, flush=True)
 for linea in sys.stdin:
     linea = linea.rstrip("\r\n")
-    if actual is None:
+    conexion = actual
+    if conexion is None:
         print("-- no charger connected", flush=True)
     elif not linea:
-        actual.close()
+        conexion.close()
         actual = None
         print("-- connection closed", flush=True)
     else:
-        actual.sendall(linea.encode("utf-8") + b"\0")
-        print(">> " + linea, flush=True)
+        try:
+            conexion.sendall(linea.encode("utf-8") + b"\0")
+            print(">> " + linea, flush=True)
+        except OSError:
+            actual = None
+            print("-- not sent: the charger has dropped the connection", flush=True)

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using WCE_CHAdeMO;
 using Xunit;
@@ -92,6 +96,79 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => p.Campo<int>("iFailMon") == 2), "STOP did not stop the charge");
             Assert.Contains("PARO PULSADO", Terminar());
             Assert.True(DatosRecarga.SoCfindato >= 40);
+        }
+
+        /// <summary>
+        /// Plays the central server on a thread of its own: acknowledges the LOGIN, accepts a
+        /// card's AUTHENTICATE and opens the session, and keeps what the charger sends.
+        /// </summary>
+        private sealed class Servidor : IDisposable
+        {
+            private readonly TcpListener escucha = new TcpListener(IPAddress.Loopback, 8282);
+            private readonly List<string> recibidos = new List<string>();
+            private TcpClient cargador;
+
+            public Servidor(string sesion)
+            {
+                escucha.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        cargador = escucha.AcceptTcpClient();
+                        NetworkStream s = cargador.GetStream();
+                        for (string m = ServidorTests.Leer(s); m != ""; m = ServidorTests.Leer(s))
+                        {
+                            lock (recibidos) recibidos.Add(m);
+                            if (m.Contains("<LOGIN>")) ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
+                            if (!m.Contains("<AUTHENTICATE")) continue;
+                            ServidorTests.Enviar(s, RfidTests.Cabecera("7") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND></command>");
+                            ServidorTests.Enviar(s, RfidTests.Cabecera("8") + "<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>" + sesion + "</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND></command>");
+                        }
+                    }
+                    catch (Exception) { }   // the link closed by Dispose
+                }) { IsBackground = true }.Start();
+            }
+
+            /// <summary>The first message received that holds the text, waited for up to the given time.</summary>
+            public string Mensaje(string texto, int ms)
+            {
+                string m = null;
+                Programa.Esperar(() => { lock (recibidos) m = recibidos.FirstOrDefault(r => r.Contains(texto)); return m != null; }, ms);
+                Assert.True(m != null, "the server got no " + texto);
+                return m;
+            }
+
+            public void Dispose()
+            {
+                if (cargador != null) cargador.Close();
+                escucha.Stop();
+            }
+        }
+
+        [Fact]
+        public void UnaCargaConSesionDelServidorSeLeComunicaAlEmpezarYAlTerminar()
+        {
+            using (Servidor servidor = new Servidor("S77"))
+            {
+                servidor.Mensaje("<LOGIN>", 60000);
+                p.Bus.Orden("soc 40");
+                HastaConectar();
+                Cargar();
+                Assert.Contains("<Session_ID>S77</Session_ID>", servidor.Mensaje("<CHARGE_SECTION_START>", 10000));
+                Assert.True(Programa.Esperar(() => Form1.SoC_Alcanzado >= 43, 30000), "the SoC does not rise");
+                p.Bus.Orden("stop");
+                Assert.True(Programa.Esperar(() => Etapa == 31, 60000), "the charge did not end: stage " + Etapa);
+                ushort segundos = p.Campo<ushort>("TimeCharging");
+                Terminar();
+                string fin = servidor.Mensaje("<CHARGE_SECTION_END>", 10000);
+                Assert.Contains("<Session_ID>S77</Session_ID>", fin);
+                Assert.Contains("<SOC_ini>40%</SOC_ini><SOC_end>" + DatosRecarga.SoCfindato + "%</SOC_end>", fin);
+                Assert.True(DatosRecarga.SoCfindato >= 43, "final SoC " + DatosRecarga.SoCfindato);
+                Assert.Contains("<Meter_current_Session e_unit='Wh'>" + Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000 + "</Meter_current_Session>", fin);
+                Assert.Contains("<Meter_Abs e_unit='Wh'>" + (long)(CCS_CANmsg.H004_fromCCS.Eo / 3600) + "</Meter_Abs>", fin);
+                Assert.Contains("<Charging_time Ct_unit='Second'>" + segundos + "</Charging_time>", fin);
+            }
         }
 
         [Fact]

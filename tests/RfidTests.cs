@@ -16,7 +16,7 @@ namespace WCE_CHAdeMO.Tests
         private readonly Programa p;
         public RfidTests(Programa programa) { p = programa; }
 
-        private static string Cabecera(string id)
+        internal static string Cabecera(string id)
         {
             return "<command xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' id='" + id + "' timestamp='2026-12-14T10:00:00'>";
         }

@@ -59,6 +59,10 @@ namespace WCE_CHAdeMO.Tests
                 s = cliente.GetStream();
                 s.ReadTimeout = 15000;
                 Assert.Contains("<CLIENT_COMMAND><LOGIN>", Leer(s));
+                // The new LOGIN waits for its own ack: the first login's does not count.
+                Assert.False(Programa.Esperar(() => p.Ui(() => estado.Text == "LOGIN OK"), 3000), "LOGIN OK before the ack");
+                Enviar(s, string.Format(Ack, "OK"));
+                Assert.True(Programa.Esperar(() => p.Ui(() => estado.Text == "LOGIN OK")), estado.Text);
                 cliente.Close();
             }
             finally { servidor.Stop(); }
