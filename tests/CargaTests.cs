@@ -27,7 +27,7 @@ namespace WCE_CHAdeMO.Tests
         /// From the idle charger to the connect page: language chosen, a user card read, the stop
         /// condition chosen on its page when one is given.
         /// </summary>
-        private void HastaConectar(Action condicion = null)
+        private void HastaConectar(Action condicion = null, bool conServidor = false)
         {
             // Back to idle from wherever an earlier test left the charger, as a user would.
             p.Bus.Orden("rearme");
@@ -45,6 +45,8 @@ namespace WCE_CHAdeMO.Tests
                 p.Campo<TabControl>("tabC_CH").SelectedIndex = 0;
                 p.Llamar("Language_button_Click", espanol, EventArgs.Empty, true);
             });
+            // With no server the card passes by itself: a link that an earlier test dropped must be seen as down first.
+            if (!conServidor) Assert.True(Programa.Esperar(() => !ProgramMINOVAN.c.conectado, 30000), "the charger still holds a server link");
             // The RFID screen clears the card of an earlier charge before it waits for a new one.
             Assert.True(Programa.Esperar(() => !p.Campo<bool>("bRFIDverified")), "no RFID wait");
             Programa.Presentar("usuario.txt");
@@ -153,7 +155,7 @@ namespace WCE_CHAdeMO.Tests
             {
                 servidor.Mensaje("<LOGIN>", 60000);
                 p.Bus.Orden("soc 40");
-                HastaConectar();
+                HastaConectar(null, true);
                 Cargar();
                 Assert.Contains("<Session_ID>S77</Session_ID>", servidor.Mensaje("<CHARGE_SECTION_START>", 10000));
                 Assert.True(Programa.Esperar(() => Form1.SoC_Alcanzado >= 43, 30000), "the SoC does not rise");
