@@ -59,6 +59,10 @@ for linea in sys.stdin:
     if conexion is None:
         print("-- no charger connected", flush=True)
     elif not linea:
+        try:
+            conexion.shutdown(socket.SHUT_RDWR)     # the close reaches the charger now, not at its next message
+        except OSError:
+            pass
         conexion.close()
         actual = None
         print("-- connection closed", flush=True)
