@@ -167,7 +167,7 @@ namespace WCE_CHAdeMO.Tests
                 Assert.Contains("<Session_ID>S77</Session_ID>", fin);
                 Assert.Contains("<SOC_ini>40%</SOC_ini><SOC_end>" + DatosRecarga.SoCfindato + "%</SOC_end>", fin);
                 Assert.True(DatosRecarga.SoCfindato >= 43, "final SoC " + DatosRecarga.SoCfindato);
-                Assert.Contains("<Meter_current_Session e_unit='Wh'>" + Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000 + "</Meter_current_Session>", fin);
+                Assert.Contains("<Meter_current_Session e_unit='Wh'>" + Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000) + "</Meter_current_Session>", fin);
                 Assert.Contains("<Meter_Abs e_unit='Wh'>" + (long)(CCS_CANmsg.H004_fromCCS.Eo / 3600) + "</Meter_Abs>", fin);
                 Assert.Contains("<Charging_time Ct_unit='Second'>" + segundos + "</Charging_time>", fin);
             }
