@@ -123,9 +123,7 @@ namespace WCE_CHAdeMO.Tests
                         {
                             lock (recibidos) recibidos.Add(m);
                             if (m.Contains("<LOGIN>")) ServidorTests.Enviar(s, string.Format(ServidorTests.Ack, "OK"));
-                            if (!m.Contains("<AUTHENTICATE")) continue;
-                            ServidorTests.Enviar(s, RfidTests.Cabecera("7") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND></command>");
-                            ServidorTests.Enviar(s, RfidTests.Cabecera("8") + "<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>" + sesion + "</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND></command>");
+                            if (m.Contains("<AUTHENTICATE")) RfidTests.AbrirSesion(s, sesion);
                         }
                     }
                     catch (Exception) { }   // the link closed by Dispose

@@ -16,9 +16,16 @@ namespace WCE_CHAdeMO.Tests
         private readonly Programa p;
         public RfidTests(Programa programa) { p = programa; }
 
-        internal static string Cabecera(string id)
+        private static string Cabecera(string id)
         {
             return "<command xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' id='" + id + "' timestamp='2026-12-14T10:00:00'>";
+        }
+
+        /// <summary>The server's answer that accepts a card and opens its charge session.</summary>
+        internal static void AbrirSesion(NetworkStream s, string sesion)
+        {
+            ServidorTests.Enviar(s, Cabecera("7") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND></command>");
+            ServidorTests.Enviar(s, Cabecera("8") + "<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>" + sesion + "</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND></command>");
         }
 
         /// <summary>Chooses Spanish, which starts the wait for a card on the RFID screen.</summary>
@@ -71,8 +78,7 @@ namespace WCE_CHAdeMO.Tests
         {
             AutenticarEnElServidor(s =>
             {
-                ServidorTests.Enviar(s, Cabecera("7") + "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND></command>");
-                ServidorTests.Enviar(s, Cabecera("8") + "<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>S1</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND></command>");
+                AbrirSesion(s, "S1");
                 Assert.True(Programa.Esperar(() => p.Campo<bool>("bRFIDverified"), 30000), "the card was not accepted");
                 Assert.Equal(1, p.Campo<byte>("ResultAutenticaRfidMINOVAN"));
                 Assert.Equal("JUAN GARCIA", p.Ui(() => p.Campo<Label>("l_TitularTjta").Text));
