@@ -34,7 +34,7 @@ namespace WCE_CHAdeMO
 
         public void Obtener_Meter_Abs()
         {
-            Meter_Abs = "100";
+            Meter_Abs = Convert.ToString((long)(CCS_CANmsg.H004_fromCCS.Eo / 3600));   // contador de la placa de potencia (Eo, en Ws), en Wh
             e_unit = "Wh";
         }
 

@@ -10,7 +10,9 @@ bit 1 D2, bit 2 connector lock; byte 2 bit 0 run) and 0x009 (insulation test): i
 0x001 (every 200 ms) reports the lock, the vehicle's charge-enable line (opto J), the output
 voltage (the battery's, once D2 is closed) and current (the vehicle's request, while running);
 0x006 power, DC link and temperatures; 0x004 the energy delivered; 0x00A, 0x002 and 0x003 (result
-3, passed) answer an insulation test. The vehicle sends 0x100, 0x101 and 0x102 every 100 ms from
+3, passed) answer an insulation test. An emergency stop opens the board's power contactor, which
+0x001 reports in flag2 bit 2 until the charger's reset (frame 0x00C) comes with the emergency
+released. The vehicle sends 0x100, 0x101 and 0x102 every 100 ms from
 the charger's charge-start line (D1, byte 1 bit 0 of 0x008) while the charger talks to it: maximum voltage, 60 min maximum charge time, the current it
 requests, charging enabled, and its state of charge, which rises 1 % every 2 s while current flows.
 
@@ -48,7 +50,7 @@ cerrojo = threading.Lock()
 estado = {
     "enchufado": True, "emergencia": False, "pulsado": 0, "hasta": 0.0, "pausa": False,
     "ireq_cargador": 0, "contactores": 0, "marcha": 0, "iso": None, "ultimo_ev": 0.0,
-    "habilitado": True, "soc": 30.0, "energia": 0.0,
+    "habilitado": True, "soc": 30.0, "energia": 0.0, "contactor_abierto": False,
 }
 ultimas = {}
 
@@ -72,6 +74,8 @@ def recibir():
                     estado["ireq_cargador"], estado["contactores"], estado["marcha"] = datos[0], datos[1], datos[2]
                 elif ident == 0x009 and datos[0] == 1 and estado["iso"] is None:
                     estado["iso"] = time.time()
+                elif ident == 0x00C and not estado["emergencia"]:
+                    estado["contactor_abierto"] = False
                 elif ident in (0x108, 0x109):
                     estado["ultimo_ev"] = time.time()
 
@@ -85,7 +89,7 @@ def placa(ahora, dt):
     flags = e["pulsado"] if ahora < e["hasta"] else 0
     flags |= (0x04 if e["emergencia"] else 0) | (0x10 if e["enchufado"] else 0)
     flags |= 0x40 if e["contactores"] & 0x04 else 0
-    enviar(1, 0x001, [flags, 0, 0, io, 12, vo >> 8, vo & 0xFF, 34])
+    enviar(1, 0x001, [flags, 0x04 if e["contactor_abierto"] else 0, 0, io, 12, vo >> 8, vo & 0xFF, 34])
     potencia = min(vo * io, 0xFFFF)
     enviar(1, 0x006, [potencia >> 8, potencia & 0xFF, 600 >> 8, 600 & 0xFF, 0, 125, 0, 125])
     bruto = int(e["energia"] * 1e6 / 0.1460432292)
@@ -146,6 +150,7 @@ for linea in sys.stdin:
             e["pulsado"], e["hasta"] = (0x01 if orden[0] == "start" else 0x02), time.time() + 0.5
         elif orden[0] in ("emergencia", "rearme"):
             e["emergencia"] = orden[0] == "emergencia"
+            e["contactor_abierto"] |= e["emergencia"]
         elif orden[0] == "vehiculo_para":
             e["habilitado"] = False
         elif orden[0] == "soc" and len(orden) > 1:

@@ -146,6 +146,11 @@ namespace WCE_CHAdeMO.Tests
             }
         }
 
+        private static long MeterAbs(string mensaje)
+        {
+            return long.Parse(System.Text.RegularExpressions.Regex.Match(mensaje, "<Meter_Abs e_unit='Wh'>(\\d+)</Meter_Abs>").Groups[1].Value);
+        }
+
         [Fact]
         public void UnaCargaConSesionDelServidorSeLeComunicaAlEmpezarYAlTerminar()
         {
@@ -154,8 +159,12 @@ namespace WCE_CHAdeMO.Tests
                 servidor.Mensaje("<LOGIN>", 60000);
                 p.Bus.Orden("soc 40");
                 HastaConectar(null, true);
+                float contadorAntes = CCS_CANmsg.H004_fromCCS.Eo;
                 Cargar();
-                Assert.Contains("<Session_ID>S77</Session_ID>", servidor.Mensaje("<CHARGE_SECTION_START>", 10000));
+                string inicio = servidor.Mensaje("<CHARGE_SECTION_START>", 10000);
+                Assert.Contains("<Session_ID>S77</Session_ID>", inicio);
+                // The board's meter when the charge begins (in Wh; it may count the first frames of current).
+                Assert.InRange(MeterAbs(inicio), (long)(contadorAntes / 3600), (long)(contadorAntes / 3600) + 1);
                 Assert.True(Programa.Esperar(() => Form1.SoC_Alcanzado >= 43, 30000), "the SoC does not rise");
                 p.Bus.Orden("stop");
                 Assert.True(Programa.Esperar(() => Etapa == 31, 60000), "the charge did not end: stage " + Etapa);
@@ -167,6 +176,8 @@ namespace WCE_CHAdeMO.Tests
                 Assert.True(DatosRecarga.SoCfindato >= 43, "final SoC " + DatosRecarga.SoCfindato);
                 Assert.Contains("<Meter_current_Session e_unit='Wh'>" + Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000) + "</Meter_current_Session>", fin);
                 Assert.Contains("<Meter_Abs e_unit='Wh'>" + (long)(CCS_CANmsg.H004_fromCCS.Eo / 3600) + "</Meter_Abs>", fin);
+                long energia = (long)((CCS_CANmsg.H004_fromCCS.Eo - contadorAntes) / 3600);
+                Assert.InRange(MeterAbs(fin) - MeterAbs(inicio), energia - 1, energia + 1);
                 Assert.Contains("<Charging_time Ct_unit='Second'>" + segundos + "</Charging_time>", fin);
             }
         }
@@ -223,8 +234,11 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => Etapa == 1, 90000), "the charge did not end: stage " + Etapa);
             p.Bus.Orden("rearme");
             Assert.True(Programa.Esperar(() => p.Ui(() => p.Campo<Control>("cB_Reset").Visible)), "no reset button");
-            p.Pulsar("cB_Reset");
-            Assert.True(Programa.Esperar(() => Pantalla != 8, 15000), "the anomaly stays");
+            // The board keeps its power contactor open until the reset: the button outlives the 2 s refresh.
+            Thread.Sleep(3000);
+            Assert.True(p.Ui(() => p.Campo<Control>("cB_Reset").Visible), "the reset button went away");
+            p.Tocar(p.Campo<Control>("cB_Reset"));
+            Assert.True(Programa.Esperar(() => Pantalla == 0, 15000), "the anomaly stays: " + Pantalla);
         }
 
         [Fact]
