@@ -9,7 +9,8 @@ The board answers what the charger commands in frame 0x008 (byte 0 current, byte
 bit 1 D2, bit 2 connector lock; byte 2 bit 0 run) and 0x009 (insulation test): its status frame
 0x001 (every 200 ms) reports the lock, the vehicle's charge-enable line (opto J), the output
 voltage (the battery's, once D2 is closed) and current (the vehicle's request, while running);
-0x006 power, DC link and temperatures; 0x004 the energy delivered; 0x00A, 0x002 and 0x003 (result
+0x006 power, DC link and temperatures; 0x004 the energy delivered, counted from 0 again at the
+start of each charge's insulation test (0x009); 0x00A, 0x002 and 0x003 (result
 3, passed) answer an insulation test. An emergency stop opens the board's power contactor, which
 0x001 reports in flag2 bit 2 until the charger's reset (frame 0x00C) comes with the emergency
 released. The vehicle sends 0x100, 0x101 and 0x102 every 100 ms from
@@ -73,7 +74,7 @@ def recibir():
                 if ident == 0x008:
                     estado["ireq_cargador"], estado["contactores"], estado["marcha"] = datos[0], datos[1], datos[2]
                 elif ident == 0x009 and datos[0] == 1 and estado["iso"] is None:
-                    estado["iso"] = time.time()
+                    estado["iso"], estado["energia"] = time.time(), 0.0
                 elif ident == 0x00C and not estado["emergencia"]:
                     estado["contactor_abierto"] = False
                 elif ident in (0x108, 0x109):

@@ -154,17 +154,22 @@ namespace WCE_CHAdeMO.Tests
         [Fact]
         public void UnaCargaConSesionDelServidorSeLeComunicaAlEmpezarYAlTerminar()
         {
+            // A charge before this one, so the board's meter has counted some energy already.
+            HastaConectar();
+            Cargar();
+            Assert.True(Programa.Esperar(() => CCS_CANmsg.H004_fromCCS.Eo / 3600 > 10), "no energy");
+            p.Bus.Orden("stop");
+            Terminar();
             using (Servidor servidor = new Servidor("S77"))
             {
                 servidor.Mensaje("<LOGIN>", 60000);
                 p.Bus.Orden("soc 40");
                 HastaConectar(null, true);
-                float contadorAntes = CCS_CANmsg.H004_fromCCS.Eo;
                 Cargar();
                 string inicio = servidor.Mensaje("<CHARGE_SECTION_START>", 10000);
                 Assert.Contains("<Session_ID>S77</Session_ID>", inicio);
-                // The board's meter when the charge begins (in Wh; it may count the first frames of current).
-                Assert.InRange(MeterAbs(inicio), (long)(contadorAntes / 3600), (long)(contadorAntes / 3600) + 1);
+                // The board's meter restarts at the charge's insulation test: a few Wh at most when the charge begins.
+                Assert.InRange(MeterAbs(inicio), 0, 5);
                 Assert.True(Programa.Esperar(() => Form1.SoC_Alcanzado >= 43, 30000), "the SoC does not rise");
                 p.Bus.Orden("stop");
                 Assert.True(Programa.Esperar(() => Etapa == 31, 60000), "the charge did not end: stage " + Etapa);
@@ -175,9 +180,12 @@ namespace WCE_CHAdeMO.Tests
                 Assert.Contains("<SOC_ini>40%</SOC_ini><SOC_end>" + DatosRecarga.SoCfindato + "%</SOC_end>", fin);
                 Assert.True(DatosRecarga.SoCfindato >= 43, "final SoC " + DatosRecarga.SoCfindato);
                 Assert.Contains("<Meter_current_Session e_unit='Wh'>" + Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000) + "</Meter_current_Session>", fin);
-                Assert.Contains("<Meter_Abs e_unit='Wh'>" + (long)(CCS_CANmsg.H004_fromCCS.Eo / 3600) + "</Meter_Abs>", fin);
-                long energia = (long)((CCS_CANmsg.H004_fromCCS.Eo - contadorAntes) / 3600);
-                Assert.InRange(MeterAbs(fin) - MeterAbs(inicio), energia - 1, energia + 1);
+                long energia = (long)(CCS_CANmsg.H004_fromCCS.Eo / 3600);   // the board's energy for this charge, in Wh
+                Assert.Contains("<Meter_Abs e_unit='Wh'>" + energia + "</Meter_Abs>", fin);
+                long sesion = MeterAbs(fin) - MeterAbs(inicio);
+                Assert.InRange(sesion, energia - 5, energia);
+                // The summary's energy (0.1 kWh) is this charge's alone.
+                Assert.InRange(Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000), sesion - 99, sesion + 99);
                 Assert.Contains("<Charging_time Ct_unit='Second'>" + segundos + "</Charging_time>", fin);
             }
         }
