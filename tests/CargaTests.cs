@@ -179,13 +179,14 @@ namespace WCE_CHAdeMO.Tests
                 Assert.Contains("<Session_ID>S77</Session_ID>", fin);
                 Assert.Contains("<SOC_ini>40%</SOC_ini><SOC_end>" + DatosRecarga.SoCfindato + "%</SOC_end>", fin);
                 Assert.True(DatosRecarga.SoCfindato >= 43, "final SoC " + DatosRecarga.SoCfindato);
-                Assert.Contains("<Meter_current_Session e_unit='Wh'>" + Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000) + "</Meter_current_Session>", fin);
+                double sumario = Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000);   // the summary's energy, in Wh
+                Assert.Contains("<Meter_current_Session e_unit='Wh'>" + sumario + "</Meter_current_Session>", fin);
                 long energia = (long)(CCS_CANmsg.H004_fromCCS.Eo / 3600);   // the board's energy for this charge, in Wh
                 Assert.Contains("<Meter_Abs e_unit='Wh'>" + energia + "</Meter_Abs>", fin);
                 long sesion = MeterAbs(fin) - MeterAbs(inicio);
                 Assert.InRange(sesion, energia - 5, energia);
                 // The summary's energy (0.1 kWh) is this charge's alone.
-                Assert.InRange(Math.Round(Convert.ToDouble(DatosRecarga.EnerCHdato) * 1000), sesion - 99, sesion + 99);
+                Assert.InRange(sumario, sesion - 99, sesion + 99);
                 Assert.Contains("<Charging_time Ct_unit='Second'>" + segundos + "</Charging_time>", fin);
             }
         }
