@@ -34,6 +34,8 @@ namespace WCE_CHAdeMO
                 ProgramMINOVAN.clientStream = ProgramMINOVAN.ClienteTCP.GetStream();
 
                 byte[] data = new byte[1];
+                Decoder decodificador = new UTF8Encoding().GetDecoder();
+                char[] caracteres = new char[4];
                 int bytesRead;
                 int Cont_de_finales = 1;
                 while (true)
@@ -81,7 +83,8 @@ namespace WCE_CHAdeMO
                                 else
                                 {
                                     tam++;
-                                    texto += ecode.GetString(data, 0, 1);
+                                    int numCaracteres = decodificador.GetChars(data, 0, 1, caracteres, 0);
+                                    texto += new string(caracteres, 0, numCaracteres);
                                     Cont_de_finales = 1;
                                 }
 
