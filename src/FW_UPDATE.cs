@@ -76,7 +76,7 @@ namespace WCE_CHAdeMO
         public void Obtener_tipo_Reboot()
         {
             bool tipo = Verificar_Reinicio_de_Actualizacion();
-            if (tipo)
+            if (!tipo)
             {
                 ID_numero = "1502";
                 Crear_XML_de_FW_UPDATE_STATUS_1502_OBJ();

@@ -243,7 +243,7 @@ namespace WCE_CHAdeMO.Tests
         public void FW_UPDATEConfirmaYAvisaDeLaCargaYDelReinicio()
         {
             Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><FW_UPDATE/></SERVER_COMMAND>"));
-            Assert.Contains("<ID>1502</ID>", servidor.Siguiente());
+            Assert.Contains("<ID>1503</ID>", servidor.Siguiente());
             Assert.Contains("<ID>1500</ID>", servidor.Siguiente());
         }
 
