@@ -438,6 +438,8 @@ namespace WCE_CHAdeMO
             RasEntry entry = new RasEntry();
             entry.Name = "GPRS_3G";                               // Nombre del la conexion.
             entry.PhoneNumber = tB_gsmnum.Text;                      //Por si algun proveedor pidiera el número (no suele ser necesario)
+            if (devices == null || cBox_Devices.SelectedIndex < 0 || cBox_Devices.SelectedIndex >= devices.Length)
+                return;
             // This indexes devices with the combo index, so it depends on the combo being filled
             // in the same order by LoadRASDevices.
             entry.DeviceName = devices[cBox_Devices.SelectedIndex].DeviceName;     // Elijo el modem seleccionado con el combobox
