@@ -353,10 +353,9 @@ namespace WCE_CHAdeMO
                     if (auxChar == "+") { f = Convert.ToDouble(auxNum); }
                     else { f = Convert.ToDouble(tB_numSMS_Beat.Text); }
 
-                    // A decimal interval passes this check but makes Convert.ToUInt64 throw
-                    // further down, after the controls have been locked and the beat marked
-                    // active.
-                    double interval = Convert.ToDouble(tb_intervalNumSMS_Beat.Text);
+                    // The interval is checked with the same unsigned conversion used further
+                    // down, so a decimal or negative value is refused before anything is locked.
+                    ulong interval = Convert.ToUInt64(tb_intervalNumSMS_Beat.Text);
                 }
                 catch { MessageBox.Show("INSERT CORRECT DATA"); return; }
                 tB_textSMS_Beat.Enabled = tB_numSMS_Beat.Enabled = tb_intervalNumSMS_Beat.Enabled = cBox_intervalUnitSMS_Beat.Enabled = false;

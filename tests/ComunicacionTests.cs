@@ -110,6 +110,10 @@ namespace WCE_CHAdeMO.Tests
             p.Pulsar("cb_gsmEnterPIN");
             Texto("tB_numSMS_Beat", "+34600000001");
             Texto("tB_textSMS_Beat", "VIVO");
+            // An interval that is not a whole number of units is refused before the beat starts.
+            Texto("tb_intervalNumSMS_Beat", "1.5");
+            p.PulsarYResponder("cB_SMS_OnOff_Beat", DialogResult.OK);
+            Assert.False(p.Campo<bool>("SMSBeat"));
             Texto("tb_intervalNumSMS_Beat", "1");
             p.Ui(() => p.Campo<ComboBox>("cBox_intervalUnitSMS_Beat").SelectedIndex = 0);
             File.Delete(Programa.Sms);

@@ -173,9 +173,16 @@ namespace WCE_CHAdeMO.Tests
             return Enumerable.Range(1, 6).Select(i => Campo<Control>("Lang_button" + i)).First(b => (string)b.Tag == tag);
         }
 
-        /// <summary>Runs f on the program's UI thread.</summary>
-        public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
-        public void Ui(Action a) { Form.Invoke(a); }
+        /// <summary>Runs f on the program's UI thread; fails if that thread no longer answers (an exception it did not catch ends it).</summary>
+        public T Ui<T>(Func<T> f) { return (T)EnLaUi(f); }
+        public void Ui(Action a) { EnLaUi(a); }
+        private object EnLaUi(Delegate d)
+        {
+            if (!Form.InvokeRequired) return d.DynamicInvoke();
+            IAsyncResult r = Form.BeginInvoke(d);
+            Assert.True(r.AsyncWaitHandle.WaitOne(60000), "the program's UI thread no longer answers");
+            return Form.EndInvoke(r);
+        }
 
         public static FieldInfo Info(Type t, string nombre)
         {
