@@ -539,11 +539,9 @@ namespace WCE_CHAdeMO
                         //Ver 0 to 100 %
                         pProgress.BeginInvoke(new EventHandler(Representa_Soc));
 
-                        // LIMIT_TIME - TimeCharging is cast to ushort without a check, so once
-                        // charging runs past LIMIT_TIME the value wraps. For example 10 - 11 gives
-                        // 65535 instead of a negative number. The demo timer guards this
-                        // subtraction, but this path does not.
-                        RemainingTime = (ushort)(LIMIT_TIME - TimeCharging);
+                        // Once charging runs past LIMIT_TIME the remaining time is held at 0
+                        // instead of wrapping through the ushort cast.
+                        RemainingTime = (ushort)((LIMIT_TIME < TimeCharging) ? 0 : LIMIT_TIME - TimeCharging);
                         Rseg = (int)Math.Ceiling((double)(RemainingTime % 60));
                         Rhor = (int)Math.Ceiling((double)(RemainingTime / 3600));
                         Rmin = (int)Math.Ceiling((double)(RemainingTime % 3600)) / 60;
@@ -794,7 +792,7 @@ namespace WCE_CHAdeMO
                 else
                 {
                     EV_CANmsg.H109_toEV.MaxRemainTime_H = (byte)(0xFF);
-                    EV_CANmsg.H109_toEV.MaxRemainTime_L = (byte)(RemainingTime / 60);
+                    EV_CANmsg.H109_toEV.MaxRemainTime_L = (byte)Math.Min(RemainingTime / 60, 255);
                 }
 
                 BufCan109_EV[6] = (byte)(EV_CANmsg.H109_toEV.MaxRemainTime_H);
@@ -932,6 +930,11 @@ namespace WCE_CHAdeMO
                     PtoAbierto1 = false;
                     receivedframes1 = 0;
                     //Cierre de hilo
+                    if (th_CAN1_TX_CCS != null && th_CAN1_TX_CCS.IsAlive)
+                    {
+                        th_CAN1_TX_CCS.Abort();
+                    }
+                    th_CAN1_TX_CCS = null;
                     if (th_CAN1_RX_CCS.IsAlive)
                     {
                         th_CAN1_RX_CCS.Abort();
