@@ -274,6 +274,8 @@ namespace WCE_CHAdeMO
                 if (fi.Exists)
                 {
                     fi.CopyTo(@"\FFSDISK\Program Files\WCE_CHAdeMO\update.xml", true);
+                    try
+                    {
 
                     XmlDocument xDoc = new XmlDocument();
                     xDoc.XmlResolver = null;
@@ -305,7 +307,16 @@ namespace WCE_CHAdeMO
                         bSW_Updte.Visible = false;
                         l_SWverNEW.Text = "v????";
                     }
-                    File.Delete(@"\FFSDISK\Program Files\WCE_CHAdeMO\update.xml");
+                    }
+                    catch
+                    {
+                        bSW_Updte.Visible = false;
+                        l_SWverNEW.Text = "v????";
+                    }
+                    finally
+                    {
+                        File.Delete(@"\FFSDISK\Program Files\WCE_CHAdeMO\update.xml");
+                    }
                 }
                 else 
                 { 
