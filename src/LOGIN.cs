@@ -91,10 +91,10 @@ namespace WCE_CHAdeMO
             string id_text = " id='" + this.id + "'";
             string timestamp = " timestamp='" + dateTimePattern + "'>";
             // B
-            string cuerpo_de_comando_l1 = "<CLIENT_COMMAND><LOGIN><Sn>" + Sn + "</Sn><MINOVAN_Version>" + MINOVAN_Version + "</MINOVAN_Version>";
-            string cuerpo_de_comando_l2 = "<Hardware_Version>" + Hardware_Version + "</Hardware_Version><Name>" + Name + "</Name>";
-            string cuerpo_de_comando_l3 = "<Software_Version_A>" + Software_Version_A + "</Software_Version_A>" + "<Software_Version_B>" + Software_Version_B + "</Software_Version_B>";
-            string cuerpo_de_comando_l4 = "<param_MD5>" + param_MD5 + "</param_MD5>" + "<CP_PWD>" + CP_PWD + "</CP_PWD>";
+            string cuerpo_de_comando_l1 = "<CLIENT_COMMAND><LOGIN><Sn>" + Escapar(Sn) + "</Sn><MINOVAN_Version>" + Escapar(MINOVAN_Version) + "</MINOVAN_Version>";
+            string cuerpo_de_comando_l2 = "<Hardware_Version>" + Escapar(Hardware_Version) + "</Hardware_Version><Name>" + Escapar(Name) + "</Name>";
+            string cuerpo_de_comando_l3 = "<Software_Version_A>" + Escapar(Software_Version_A) + "</Software_Version_A>" + "<Software_Version_B>" + Escapar(Software_Version_B) + "</Software_Version_B>";
+            string cuerpo_de_comando_l4 = "<param_MD5>" + Escapar(param_MD5) + "</param_MD5>" + "<CP_PWD>" + Escapar(CP_PWD) + "</CP_PWD>";
             string cola = "</LOGIN></CLIENT_COMMAND></command>";
             // C crear la cadena que contiene el XML
             msgXML =  cabecera_de_doc + cabecera_de_comando + id_text + timestamp + cuerpo_de_comando_l1 + cuerpo_de_comando_l2 + cuerpo_de_comando_l3 + cuerpo_de_comando_l4 + cola;
@@ -110,6 +110,11 @@ namespace WCE_CHAdeMO
             catch
             {
             }
+        }
+        internal static string Escapar(string valor)
+        {
+            if (valor == null) return null;
+            return valor.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
         public void Enviar_msg_XML_2(TcpClient ClienteTCP)
         {
@@ -165,10 +170,10 @@ namespace WCE_CHAdeMO
             // </command>
 
             XmlNodeList nodeList = xmlDoc.GetElementsByTagName("commandAck");
-            // Takes the third attribute of the first commandAck by position, not by name; an
-            // acknowledgement with fewer attributes, or without commandAck or result, throws here.
+            // Takes the id attribute of the first commandAck by name; an
+            // acknowledgement without commandAck, its id or result throws here.
             XmlAttributeCollection attrb = (nodeList[0]).Attributes;
-            this.id = attrb[2].Value;
+            this.id = attrb["id"].Value;
             XmlNodeList result_list = xmlDoc.GetElementsByTagName("result");
             this.result = result_list[0].InnerText;
          

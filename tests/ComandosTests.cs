@@ -83,6 +83,12 @@ namespace WCE_CHAdeMO.Tests
             Assert.Equal("0000", ProgramMINOVAN.Parameters.CP_PWD_current);
             string r = servidor.Pedir("<PARAMETER><Charging_Point><CP_PWD/></Charging_Point></PARAMETER>");
             Assert.Contains("<CP_PWD><current>0000</current><new>4321</new></CP_PWD>", r);
+            // A name with accents and an ampersand is kept whole and sent back as well-formed XML.
+            servidor.Pedir("<PARAMETER><Charging_Point><Name>Estación Peña &amp; Hijos</Name></Charging_Point></PARAMETER>");
+            System.Threading.Thread.Sleep(1000);
+            d.Load(Programa.Carpeta + "almacenxml\\Parametros.xml");
+            Assert.Equal("Estación Peña & Hijos", d.GetElementsByTagName("Name_new")[0].InnerText);
+            Assert.Contains(" &amp; Hijos</new></Name>", servidor.Pedir("<PARAMETER><Charging_Point><Name/></Charging_Point></PARAMETER>"));
         }
 
         [Fact]
