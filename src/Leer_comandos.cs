@@ -46,17 +46,15 @@ namespace WCE_CHAdeMO
             int n_nodesack = nodesack.Count;
 
             // A message with no "command" element is treated as a commandAck. If it has no
-            // "commandAck" element either, nodesack[0] throws inside the try, and the fields keep
-            // their earlier values.
+            // "commandAck" element either, nodesack[0] throws inside the try, and COMMAND is
+            // cleared so that no reaction runs.
             if (n_nodes == 0)//commandAck
             {
                 try
                 {
                     XmlAttributeCollection attrCollection4 = nodesack[0].Attributes;
-                    // The id is taken by position, as the third attribute. Reordering the
-                    // attributes in the message changes which value is read, and having fewer than
-                    // three attributes throws.
-                    id = attrCollection4[2].Value;//obtener id
+                    // The id is taken by name; an acknowledgement without one throws.
+                    id = attrCollection4["id"].Value;//obtener id
                     XmlNodeList nodes2 = f.GetElementsByTagName("result");
                     // COMMAND becomes the element name "result", which is the value
                     // lanzar_comando_leido checks for acknowledgements. The first "result"
@@ -66,13 +64,13 @@ namespace WCE_CHAdeMO
                 }
                 catch
                 {
+                    COMMAND = null;
                 }
             }
             else//command                   
             {
                 // Any failure inside this block, such as a missing attribute or child, is
-                // swallowed. The fields set before the failure stay set, and the rest keep earlier
-                // values.
+                // swallowed, and COMMAND is cleared so that no reaction runs.
                 try
                 {
                     XmlAttributeCollection attrCollection4 = nodes[0].Attributes;
@@ -153,11 +151,12 @@ namespace WCE_CHAdeMO
                 }
                 catch
                 {
+                    COMMAND = null;
                 }
             }
 
-            // This runs even if a try block above swallowed an exception, so it can act on fields
-            // left over from an earlier message.
+            // This runs even if a try block above swallowed an exception; COMMAND is then cleared
+            // and no branch matches.
             lanzar_comando_leido();
 
 
@@ -487,6 +486,7 @@ namespace WCE_CHAdeMO
 
 
                                 //Iniciar hilo de timer de espera de recepción de CHARGE SECTION INIT
+                                ProgramMINOVAN.control_Timer_Authenticate = true;
                                 Iniciar_hilo_de_Timeout_Athenticate();
                             }
                         }
@@ -497,16 +497,15 @@ namespace WCE_CHAdeMO
 
                     case "CHARGE_SECTION_INIT":
                         ProgramMINOVAN.ultimo_comando_recibido = "CHARGE_SECTION_INIT";
-                        // A "new" session is accepted only if the timeout thread has already set
-                        // control_Timer_Authenticate. Otherwise an authentication cancel is sent.
+                        // A "new" session is accepted only if control_Timer_Authenticate is set
+                        // by an OK authentication. Otherwise an authentication cancel is sent.
                         // CHARGE_SECTION_INIT_RECIBIDO is set first so that a running timeout
                         // thread can see it.
                         if (atributos_xml == "new")
                         {
 
                             // The timeout thread checks this flag only after each one-second
-                            // sleep. A session that arrives before that check finds
-                            // control_Timer_Authenticate still at its earlier value.
+                            // sleep. control_Timer_Authenticate is already set by AUTH_RESULT OK.
                             ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO = true;
 
                             if (ProgramMINOVAN.control_Timer_Authenticate)
@@ -564,9 +563,10 @@ namespace WCE_CHAdeMO
 
                         charge_section_end.Mostrar_datos_de_Carga_al_END();
 
-                        // Clearing this flag means the next authentication has to wait again for a
+                        // Clearing these flags means the next authentication has to wait again for a
                         // new CHARGE_SECTION_INIT.
                         ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO = false;
+                        ProgramMINOVAN.control_Timer_Authenticate = false;
                         break;
 
                     case "GET_FW_UPDATE":

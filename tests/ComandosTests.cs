@@ -203,6 +203,28 @@ namespace WCE_CHAdeMO.Tests
             Assert.True(Programa.Esperar(() => !ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO), "the session stays open");
         }
 
+        /// <summary>After an OK whose session never came (the charger cancelled it), the next OK and its session open at once.</summary>
+        [Fact]
+        public void CHARGE_SECTION_INITTrasUnaEsperaAgotadaAbreLaSesionSiguiente()
+        {
+            string ok = "<SERVER_COMMAND><AUTH_RESULT type='START'><result>OK</result></AUTH_RESULT></SERVER_COMMAND>";
+            ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO = false;
+            servidor.Mandar(ok);
+            string m;
+            do m = servidor.Siguiente(); while (!m.Contains("<CANCEL>"));
+            servidor.Mandar(ok);
+            servidor.Mandar("<SERVER_COMMAND><CHARGE_SECTION_INIT type='new'><Session_ID>S31</Session_ID><Rfid_uid>04A1B2C3D4</Rfid_uid><Price>0.30</Price></CHARGE_SECTION_INIT></SERVER_COMMAND>");
+            try
+            {
+                Assert.True(Programa.Esperar(() => ProgramMINOVAN.sesion_de_carga_iniciada.Session_ID == "S31"), "the session was refused");
+            }
+            finally
+            {
+                Programa.Esperar(() => !ProgramMINOVAN.hilo_Timeout_Authenticate.IsAlive);
+                ProgramMINOVAN.CHARGE_SECTION_INIT_RECIBIDO = false;
+            }
+        }
+
         /// <summary>A maintenance mode set during a charge ends the session, reported as ended by the server (ocCommand).</summary>
         [Fact]
         public void SET_MAINTENANCE_OP_MODEDuranteUnaCargaLaTerminaPorOrdenDelServidor()
