@@ -286,9 +286,10 @@ public void Enviar_msg_XML_2(TcpClient ClienteTCP)
 public void descarga_HTTP()
 {
     // creo la URL del fichero
-    string direccion = "http://" + servername + "/";
+    string direccion = "http://" + servername + (port != null && port.Length > 0 ? ":" + port : "") + "/";
     string Fichero_principal = direccion + File_Name;
     string Fichero_md5 = direccion + File_MD5;
+    bool descarga_ok = true;
 
     try
     {
@@ -338,6 +339,7 @@ public void descarga_HTTP()
             }
             catch
             {
+                descarga_ok = false;
                 Crear_XML_de_GET_FW_UPDATE_STATUS_1003_OBJ();
                 ProgramMINOVAN.ultimo_comando_enviado = "GET_FW_UPDATE_STATUS_1003";
                 Form1.f2.TextoLabelInfo9(ProgramMINOVAN.ultimo_comando_enviado);
@@ -376,6 +378,7 @@ public void descarga_HTTP()
             }
             catch
             {
+                descarga_ok = false;
                 Crear_XML_de_GET_FW_UPDATE_STATUS_1003_OBJ();
                 ProgramMINOVAN.ultimo_comando_enviado = "GET_FW_UPDATE_STATUS_1003";
                 Form1.f2.TextoLabelInfo9(ProgramMINOVAN.ultimo_comando_enviado);
@@ -390,10 +393,13 @@ public void descarga_HTTP()
             ficheroStreammd5.Close();
 
 
-            Crear_XML_de_GET_FW_UPDATE_STATUS_1000_OBJ();
-            ProgramMINOVAN.ultimo_comando_enviado = "GET_FW_UPDATE_STATUS_1000";
-            Form1.f2.TextoLabelInfo9(ProgramMINOVAN.ultimo_comando_enviado);
-            Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
+            if (descarga_ok)
+            {
+                Crear_XML_de_GET_FW_UPDATE_STATUS_1000_OBJ();
+                ProgramMINOVAN.ultimo_comando_enviado = "GET_FW_UPDATE_STATUS_1000";
+                Form1.f2.TextoLabelInfo9(ProgramMINOVAN.ultimo_comando_enviado);
+                Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
+            }
 
 
         }

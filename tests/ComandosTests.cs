@@ -257,7 +257,7 @@ namespace WCE_CHAdeMO.Tests
             System.Diagnostics.Process http = Programa.ServidorHttp(8089, carpeta);
             try
             {
-                Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><GET_FW_UPDATE target='CP'><FW_File user='u' pwd='p' transfertype='HTTP' servername='127.0.0.1:8089' port='8089'><File_Name>fw.bin</File_Name><File_MD5>fw.md5</File_MD5></FW_File></GET_FW_UPDATE></SERVER_COMMAND>"));
+                Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><GET_FW_UPDATE target='CP'><FW_File user='u' pwd='p' transfertype='HTTP' servername='127.0.0.1' port='8089'><File_Name>fw.bin</File_Name><File_MD5>fw.md5</File_MD5></FW_File></GET_FW_UPDATE></SERVER_COMMAND>"));
                 p.Responder(System.Windows.Forms.DialogResult.OK);
                 Assert.Contains("<ID>1006</ID>", servidor.Siguiente());
                 Assert.Contains("<ID>1000</ID>", servidor.Siguiente());
