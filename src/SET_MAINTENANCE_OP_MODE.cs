@@ -25,8 +25,8 @@ namespace WCE_CHAdeMO
         {
             XmlNodeList liste = doc.GetElementsByTagName("command");
             XmlAttributeCollection atts = liste[0].Attributes;
-            ts = atts[2].Value;
-            id = atts[3].Value;
+            id = atts[2].Value;
+            ts = atts[3].Value;
 
             XmlNodeList op_modes = doc.GetElementsByTagName("op_mode");
             op_mode = op_modes[0].InnerText;
