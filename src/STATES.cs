@@ -312,7 +312,9 @@ namespace WCE_CHAdeMO
         {
             // This is the fixed path of the parameter file whose hash is reported.
             string direccion = @"\FFSDISK\Program Files\WCE_CHAdeMO\almacenxml\Parametros.xml";
-            string valor = getMD5_de_File(direccion);
+            string valor = param_MD5;
+            try { valor = getMD5_de_File(direccion); }
+            catch (IOException) { }
 
             Form1.f2.TextoLabelInfo23(valor);
             return valor;
@@ -326,8 +328,8 @@ namespace WCE_CHAdeMO
 
         public string getMD5_de_File(string fileName)
         {
-            // Opening the file throws if it is missing, and the exception reaches the constructor
-            // or the periodic thread. The stream is not closed when ComputeHash throws.
+            // Opening the file throws if it is missing, and Get_param_MD5 catches the exception.
+            // The stream is not closed when ComputeHash throws.
             FileStream fs = new FileStream(fileName, FileMode.Open);
             MD5 md5 = new MD5CryptoServiceProvider();
 
@@ -799,8 +801,8 @@ namespace WCE_CHAdeMO
 
         public void Iniciar_hilo_de_COMPROBAR_CAMBIOS_DE_SUBSCRIBED_ESTATES()
         {
-            // The loop never exits. A thrown exception escapes the thread, for example from the
-            // MD5 file read or from an Int16 conversion of the parameters.
+            // The loop never exits. A thrown exception escapes the thread, for example from an
+            // Int16 conversion of the parameters.
             while (true)
             {
                 // Sleeping comes first, so the first check runs five seconds after construction,
