@@ -247,14 +247,21 @@ namespace WCE_CHAdeMO
                 msgXML = msgXML + "<CDM_VehicleStatusFlag>" + activo + "</CDM_VehicleStatusFlag>";
             }
 
-            // CDM_AvailableCurrent can be subscribed but has no block here, so it never appears in
-            // the report.
+            // CDM_AvailableCurrent follows CDM_AvailableVoltage in the report.
             if (ProgramMINOVAN.estados.SUBSCRIBED_CDM_AvailableVoltage == false) { }
             else
             {
                 activo = ProgramMINOVAN.estados.CDM_AvailableVoltage;
                 string u_unit = ProgramMINOVAN.estados.CDM_AvailableVoltage_u_unit;
                 msgXML = msgXML + "<CDM_AvailableVoltage u_unit='" + u_unit + "'>" + activo + "</CDM_AvailableVoltage>";
+            }
+
+            if (ProgramMINOVAN.estados.SUBSCRIBED_CDM_AvailableCurrent == false) { }
+            else
+            {
+                activo = ProgramMINOVAN.estados.CDM_AvailableCurrent;
+                string i_unit = ProgramMINOVAN.estados.CDM_AvailableCurrent_i_unit;
+                msgXML = msgXML + "<CDM_AvailableCurrent i_unit='" + i_unit + "'>" + activo + "</CDM_AvailableCurrent>";
             }
 
             if (ProgramMINOVAN.estados.SUBSCRIBED_CDM_PresentVoltage == false) { }

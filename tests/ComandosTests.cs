@@ -136,9 +136,10 @@ namespace WCE_CHAdeMO.Tests
         [Fact]
         public void SUBSCRIBEYUNSUBSCRIBEDeUnEstado()
         {
-            Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><SUBSCRIBE_ON_CHANGE><CDM_PresentPower/></SUBSCRIBE_ON_CHANGE></SERVER_COMMAND>"));
+            Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><SUBSCRIBE_ON_CHANGE><CDM_PresentPower/><CDM_AvailableCurrent/></SUBSCRIBE_ON_CHANGE></SERVER_COMMAND>"));
+            Assert.Contains("<CDM_AvailableCurrent i_unit=", servidor.Siguiente());
             Assert.True(Programa.Esperar(() => ProgramMINOVAN.estados.SUBSCRIBED_CDM_PresentPower));
-            servidor.Pedir("<SERVER_COMMAND><UNSUBSCRIBE_ON_CHANGE><CDM_PresentPower/></UNSUBSCRIBE_ON_CHANGE></SERVER_COMMAND>");
+            servidor.Pedir("<SERVER_COMMAND><UNSUBSCRIBE_ON_CHANGE><CDM_PresentPower/><CDM_AvailableCurrent/></UNSUBSCRIBE_ON_CHANGE></SERVER_COMMAND>");
             Assert.True(Programa.Esperar(() => !ProgramMINOVAN.estados.SUBSCRIBED_CDM_PresentPower));
         }
 
