@@ -53,8 +53,6 @@ namespace WCE_CHAdeMO
 
                             Form1.f2.TextoLabelInfo6("LISTENING");
 
-                            UTF8Encoding ecode = new System.Text.UTF8Encoding();
-
                             try
                             {
                                 bytesRead = ProgramMINOVAN.clientStream.Read(data, 0, 1);
