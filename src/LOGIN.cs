@@ -91,10 +91,10 @@ namespace WCE_CHAdeMO
             string id_text = " id='" + this.id + "'";
             string timestamp = " timestamp='" + dateTimePattern + "'>";
             // B
-            string cuerpo_de_comando_l1 = "<CLIENT_COMMAND><LOGIN><Sn>" + Escapar(Sn) + "</Sn><MINOVAN_Version>" + Escapar(MINOVAN_Version) + "</MINOVAN_Version>";
-            string cuerpo_de_comando_l2 = "<Hardware_Version>" + Escapar(Hardware_Version) + "</Hardware_Version><Name>" + Escapar(Name) + "</Name>";
-            string cuerpo_de_comando_l3 = "<Software_Version_A>" + Escapar(Software_Version_A) + "</Software_Version_A>" + "<Software_Version_B>" + Escapar(Software_Version_B) + "</Software_Version_B>";
-            string cuerpo_de_comando_l4 = "<param_MD5>" + Escapar(param_MD5) + "</param_MD5>" + "<CP_PWD>" + Escapar(CP_PWD) + "</CP_PWD>";
+            string cuerpo_de_comando_l1 = "<CLIENT_COMMAND><LOGIN><Sn>" + SET_TIME.EscaparAtributoXML(Sn) + "</Sn><MINOVAN_Version>" + SET_TIME.EscaparAtributoXML(MINOVAN_Version) + "</MINOVAN_Version>";
+            string cuerpo_de_comando_l2 = "<Hardware_Version>" + SET_TIME.EscaparAtributoXML(Hardware_Version) + "</Hardware_Version><Name>" + SET_TIME.EscaparAtributoXML(Name) + "</Name>";
+            string cuerpo_de_comando_l3 = "<Software_Version_A>" + SET_TIME.EscaparAtributoXML(Software_Version_A) + "</Software_Version_A>" + "<Software_Version_B>" + SET_TIME.EscaparAtributoXML(Software_Version_B) + "</Software_Version_B>";
+            string cuerpo_de_comando_l4 = "<param_MD5>" + SET_TIME.EscaparAtributoXML(param_MD5) + "</param_MD5>" + "<CP_PWD>" + SET_TIME.EscaparAtributoXML(CP_PWD) + "</CP_PWD>";
             string cola = "</LOGIN></CLIENT_COMMAND></command>";
             // C crear la cadena que contiene el XML
             msgXML =  cabecera_de_doc + cabecera_de_comando + id_text + timestamp + cuerpo_de_comando_l1 + cuerpo_de_comando_l2 + cuerpo_de_comando_l3 + cuerpo_de_comando_l4 + cola;
@@ -110,11 +110,6 @@ namespace WCE_CHAdeMO
             catch
             {
             }
-        }
-        internal static string Escapar(string valor)
-        {
-            if (valor == null) return null;
-            return valor.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
         public void Enviar_msg_XML_2(TcpClient ClienteTCP)
         {

@@ -881,7 +881,7 @@ namespace WCE_CHAdeMO
             // Values are concatenated into the markup as they stand, but for the name and the
             // password. Another value containing '<' or '&' produces text that fails the parse
             // below, and in that case the log file is not written.
-            string msgXML1a3 = "<Name>" + "<current>" +"" + LOGIN.Escapar(ProgramMINOVAN.Parameters.Name_current) +"" + "</current>" + "<new>" + ""+ LOGIN.Escapar(ProgramMINOVAN.Parameters.Name_new) +""+ "</new></Name>";
+            string msgXML1a3 = "<Name>" + "<current>" +"" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.Name_current) +"" + "</current>" + "<new>" + ""+ SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.Name_new) +""+ "</new></Name>";
 
             string msgXML1a4 = "<TimeOffsetUTC>" + "<current>" +"" + ProgramMINOVAN.Parameters.TimeOffsetUTC_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.TimeOffsetUTC_new+"" + "</new>" + "</TimeOffsetUTC>";
 
@@ -889,7 +889,7 @@ namespace WCE_CHAdeMO
 
             string msgXML1a6 = "<Allow_Other_ID>" + "<current>" +"" + ProgramMINOVAN.Parameters.Allow_Other_ID_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.Allow_Other_ID_new+"" + "</new>" + "</Allow_Other_ID>";
 
-            string msgXML1a7 = "<CP_PWD>" + "<current>" +"" + LOGIN.Escapar(ProgramMINOVAN.Parameters.CP_PWD_current) +"" + "</current>" + "<new>" + ""+ LOGIN.Escapar(ProgramMINOVAN.Parameters.CP_PWD_new)+"" + "</new>" + "</CP_PWD>";
+            string msgXML1a7 = "<CP_PWD>" + "<current>" +"" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.CP_PWD_current) +"" + "</current>" + "<new>" + ""+ SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.CP_PWD_new)+"" + "</new>" + "</CP_PWD>";
 
             string msgXML1a8 = "</Charging_Point>";
 
@@ -1119,7 +1119,7 @@ namespace WCE_CHAdeMO
                         {
                             if (!nodeListCPName[0].HasChildNodes)//si no hay parámetro
                             {
-                                 msgXML2a1 += "<Name>" + "<current>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.Name_current) + "" + "</current>" + "<new>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.Name_new) + "" + "</new></Name>";
+                                 msgXML2a1 += "<Name>" + "<current>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.Name_current) + "" + "</current>" + "<new>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.Name_new) + "" + "</new></Name>";
                             }
                             else // si hay parámetro
                             {
@@ -1203,7 +1203,7 @@ namespace WCE_CHAdeMO
                             {
                             if (!nodeListCPPWD[0].HasChildNodes)//si no hay parámetro
                             {
-                                msgXML2a1 += "<CP_PWD>" + "<current>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.CP_PWD_current) + "" + "</current>" + "<new>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.CP_PWD_new) + "" + "</new>" + "</CP_PWD>";
+                                msgXML2a1 += "<CP_PWD>" + "<current>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.CP_PWD_current) + "" + "</current>" + "<new>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.CP_PWD_new) + "" + "</new>" + "</CP_PWD>";
                             }
                             else // si hay parámetro
                             {
@@ -1214,7 +1214,7 @@ namespace WCE_CHAdeMO
                     }
                     else
                     {
-                         msgXML2a1 += "<Name>" + "<current>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.Name_current) + "" + "</current>" + "<new>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.Name_new) + "" + "</new></Name>";
+                         msgXML2a1 += "<Name>" + "<current>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.Name_current) + "" + "</current>" + "<new>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.Name_new) + "" + "</new></Name>";
 
                         msgXML2a1 += "<TimeOffsetUTC>" + "<current>" + "" + ProgramMINOVAN.Parameters.TimeOffsetUTC_current + "" + "</current>" + "<new>" + "" + ProgramMINOVAN.Parameters.TimeOffsetUTC_new + "" + "</new></TimeOffsetUTC>";
 
@@ -1222,7 +1222,7 @@ namespace WCE_CHAdeMO
 
                         msgXML2a1 += "<Allow_Other_ID>" + "<current>" + "" + ProgramMINOVAN.Parameters.Allow_Other_ID_current + "" + "</current>" + "<new>" + "" + ProgramMINOVAN.Parameters.Allow_Other_ID_new + "" + "</new>" + "</Allow_Other_ID>";
 
-                        msgXML2a1 += "<CP_PWD>" + "<current>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.CP_PWD_current) + "" + "</current>" + "<new>" + "" + LOGIN.Escapar(ProgramMINOVAN.Parameters.CP_PWD_new) + "" + "</new>" + "</CP_PWD>";
+                        msgXML2a1 += "<CP_PWD>" + "<current>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.CP_PWD_current) + "" + "</current>" + "<new>" + "" + SET_TIME.EscaparAtributoXML(ProgramMINOVAN.Parameters.CP_PWD_new) + "" + "</new>" + "</CP_PWD>";
                     }
 
 

@@ -129,7 +129,7 @@ namespace WCE_CHAdeMO
             {}
         }
 
-        private static string EscaparAtributoXML(string valor)
+        internal static string EscaparAtributoXML(string valor)
         {
             // Null is returned as is so the string concatenation above still works.
             if (valor == null) return valor;
