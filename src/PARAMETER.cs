@@ -1376,12 +1376,11 @@ namespace WCE_CHAdeMO
                                 else
                                 {
                                     XmlAttributeCollection coleccionU = nodeLiskeal[0].Attributes;
-                                    // The unit is taken from the command's first attribute before
-                                    // the emptiness check, so even a query-only element replaces
-                                    // the stored unit, and an element without attributes fails
-                                    // here. The unit is assigned on this instance, not through
-                                    // ProgramMINOVAN.Parameters.
-                                    KeepAliveInterval_time_unit = coleccionU[0].Value;
+                                    // The unit is taken from the command's first attribute, when
+                                    // it has one, before the emptiness check, so even a query-only
+                                    // element replaces the stored unit. The unit is assigned on
+                                    // this instance, not through ProgramMINOVAN.Parameters.
+                                    if (coleccionU.Count > 0) KeepAliveInterval_time_unit = coleccionU[0].Value;
                                     if (!nodeLiskeal[0].HasChildNodes)//si no hay parámetro
                                     {
                                         msgXML4a1 += "<KeepAliveInterval time_unit='" + KeepAliveInterval_time_unit + "'>" + "<current>" +"" + ProgramMINOVAN.Parameters.KeepAliveInterval_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.KeepAliveInterval_new +""+ "</new>" + "</KeepAliveInterval>";
@@ -1584,7 +1583,7 @@ namespace WCE_CHAdeMO
                                     // As with the keep-alive unit, the command's first attribute
                                     // becomes the unit even when the element is only a query.
                                     XmlAttributeCollection coleccionR = nodeListOC_Respon[0].Attributes;
-                                    OC_Response_Timeout_time_unit = coleccionR[0].Value;
+                                    if (coleccionR.Count > 0) OC_Response_Timeout_time_unit = coleccionR[0].Value;
                                  if (!nodeListOC_Respon[0].HasChildNodes)//si no hay parámetro
                                     {
                                         msgXML4a1 += "<OC_Response_Timeout time_unit='" + OC_Response_Timeout_time_unit + "'>" + "<current>" +"" + ProgramMINOVAN.Parameters.OC_Response_Timeout_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.OC_Response_Timeout_new +""+ "</new>" + "</OC_Response_Timeout>";
@@ -1606,7 +1605,7 @@ namespace WCE_CHAdeMO
                                 else
                                 {
                                     XmlAttributeCollection coleccionC = nodeListOC_Conec[0].Attributes;
-                                    OC_Connection_Timeout_time_unit = coleccionC[0].Value;
+                                    if (coleccionC.Count > 0) OC_Connection_Timeout_time_unit = coleccionC[0].Value;
                                  if (!nodeListOC_Conec[0].HasChildNodes)//si no hay parámetro
                                     {
                                         msgXML4a1 += "<OC_Connection_Timeout time_unit='" + OC_Connection_Timeout_time_unit + "'>" + "<current>" +"" + ProgramMINOVAN.Parameters.OC_Connection_Timeout_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.OC_Connection_Timeout_new +""+ "</new>" + "</OC_Connection_Timeout>";
@@ -1886,7 +1885,7 @@ namespace WCE_CHAdeMO
                          XmlAttributeCollection coleccion_ConnectedLoad_unit = nodeListConnLoad[0].Attributes;
                         // The command's first attribute on ConnectedLoad replaces the stored
                         // current unit even when the element is empty.
-                        ConnectedLoad_i_unit = coleccion_ConnectedLoad_unit[0].Value;   
+                        if (coleccion_ConnectedLoad_unit.Count > 0) ConnectedLoad_i_unit = coleccion_ConnectedLoad_unit[0].Value;   
                         if (!nodeListConnLoad[0].HasChildNodes)//si no hay parámetro
                         {
                             msgXML7a1 += "<ConnectedLoad i_unit='" + ProgramMINOVAN.Parameters.ConnectedLoad_i_unit + "'>"+ "<current>" +"" + ProgramMINOVAN.Parameters.ConnectedLoad_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.ConnectedLoad_new + "" + "</new>" + "</ConnectedLoad>";
@@ -1931,7 +1930,7 @@ namespace WCE_CHAdeMO
                              XmlAttributeCollection coleccion_TimeoutPlug_unit = nodeListTimePlug[0].Attributes;
                             // The timeout units follow the same rule: the command's first
                             // attribute becomes the unit before the value is checked.
-                            Timeout_Plug_time_unit = coleccion_TimeoutPlug_unit[0].Value;
+                            if (coleccion_TimeoutPlug_unit.Count > 0) Timeout_Plug_time_unit = coleccion_TimeoutPlug_unit[0].Value;
                             if (!nodeListTimePlug[0].HasChildNodes)//si no hay parámetro
                             {
                                 msgXML8a1 += "<Timeout_Plug time_unit='" + Timeout_Plug_time_unit + "'>" + "<current>" +"" + ProgramMINOVAN.Parameters.Timeout_Plug_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.Timeout_Plug_new +""+ "</new>" + "</Timeout_Plug>";
@@ -1951,7 +1950,7 @@ namespace WCE_CHAdeMO
                         else
                         {
                              XmlAttributeCollection coleccion_TimeoutAuth_unit = nodeListTimeAut[0].Attributes;
-                            Timeout_Authenticate_time_unit = coleccion_TimeoutAuth_unit[0].Value;
+                            if (coleccion_TimeoutAuth_unit.Count > 0) Timeout_Authenticate_time_unit = coleccion_TimeoutAuth_unit[0].Value;
                             if (!nodeListTimeAut[0].HasChildNodes)//si no hay parámetro
                             {
                                 msgXML8a1 += "<Timeout_Authenticate time_unit='" + Timeout_Authenticate_time_unit + "'>" + "<current>" +"" + ProgramMINOVAN.Parameters.Timeout_Authenticate_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.Timeout_Authenticate_new +""+ "</new>" + "</Timeout_Authenticate>";
@@ -1972,7 +1971,7 @@ namespace WCE_CHAdeMO
                         else
                         {
                                 XmlAttributeCollection coleccion_TimeoutDispIdle_unit = nodeListTimeIdle[0].Attributes;
-                                Timeout_DisplayIdle_time_unit = coleccion_TimeoutDispIdle_unit[0].Value;
+                                if (coleccion_TimeoutDispIdle_unit.Count > 0) Timeout_DisplayIdle_time_unit = coleccion_TimeoutDispIdle_unit[0].Value;
                             if (!nodeListTimeIdle[0].HasChildNodes)//si no hay parámetro
                             {
                                 msgXML8a1 += "<Timeout_DisplayIdle time_unit='" + Timeout_DisplayIdle_time_unit + "'>" + "<current>" +"" + ProgramMINOVAN.Parameters.Timeout_DisplayIdle_current +"" + "</current>" + "<new>" + ""+ ProgramMINOVAN.Parameters.Timeout_DisplayIdle_new +""+ "</new>" + "</Timeout_DisplayIdle>";

@@ -35,7 +35,7 @@ namespace WCE_CHAdeMO.Tests
         {
             string id = Mandar(cuerpo);
             string respuesta;
-            do respuesta = Siguiente(); while (!respuesta.Contains("id='" + id + "'"));
+            do respuesta = Siguiente(); while (respuesta.Length > 0 && !respuesta.Contains("id='" + id + "'"));
             return respuesta;
         }
 
@@ -97,6 +97,9 @@ namespace WCE_CHAdeMO.Tests
             string r = servidor.Pedir("<PARAMETER><Address><ZIP_code/><City/></Address></PARAMETER>");
             Assert.Contains("<ZIP_code><current>00000</current><new>00000</new></ZIP_code>", r);
             Assert.Contains("<City><current>City</current>", r);
+            // A query element with no unit attribute is answered with the stored unit.
+            r = servidor.Pedir("<PARAMETER><NetComm><Charging_Point><KeepAliveInterval/></Charging_Point></NetComm></PARAMETER>");
+            Assert.Contains("<KeepAliveInterval time_unit='s'><current>60</current>", r);
         }
 
         [Fact]
