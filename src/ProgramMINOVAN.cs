@@ -332,10 +332,13 @@ public void descarga_HTTP()
 
 
 
-            // escribo el contenido en el fichero
+            // escribo el contenido en el fichero, byte a byte: la imagen no es texto
             try
             {
-                sw1.Write(sr1.ReadToEnd());
+                byte[] trozo = new byte[4096];
+                int leidos;
+                while ((leidos = resStream3.Read(trozo, 0, trozo.Length)) > 0)
+                    ficheroStream1.Write(trozo, 0, leidos);
             }
             catch
             {
@@ -392,6 +395,21 @@ public void descarga_HTTP()
             resStreammd5.Close();
             ficheroStreammd5.Close();
 
+            // la suma MD5 del fichero guardado ha de ser la que trae el fichero .md5
+            if (descarga_ok)
+            {
+                StreamReader srsuma = new StreamReader(destino_md5);
+                string suma = srsuma.ReadToEnd().Trim().ToLower();
+                srsuma.Close();
+                if (!suma.StartsWith(ProgramMINOVAN.estados.getMD5_de_File(destino_principal)))
+                {
+                    descarga_ok = false;
+                    Crear_XML_de_GET_FW_UPDATE_STATUS_1004_OBJ();
+                    ProgramMINOVAN.ultimo_comando_enviado = "GET_FW_UPDATE_STATUS_1004";
+                    Form1.f2.TextoLabelInfo9(ProgramMINOVAN.ultimo_comando_enviado);
+                    Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
+                }
+            }
 
             if (descarga_ok)
             {

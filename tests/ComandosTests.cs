@@ -256,17 +256,25 @@ namespace WCE_CHAdeMO.Tests
         {
             string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "firmware");
             Directory.CreateDirectory(carpeta);
-            File.WriteAllText(Path.Combine(carpeta, "fw.bin"), "FIRMWARE 2.0");
-            File.WriteAllText(Path.Combine(carpeta, "fw.md5"), "0123456789abcdef");
+            byte[] imagen = { 0x4D, 0x5A, 0x90, 0x00, 0xFF, 0xC3, 0x80, 0x0A };
+            File.WriteAllBytes(Path.Combine(carpeta, "fw.bin"), imagen);
+            File.WriteAllText(Path.Combine(carpeta, "fw.md5"), "42c84f651bf95daf30537de989312cb3  fw.bin\n");
             System.Diagnostics.Process http = Programa.ServidorHttp(8089, carpeta);
+            string pedido = "<SERVER_COMMAND><GET_FW_UPDATE target='CP'><FW_File user='u' pwd='p' transfertype='HTTP' servername='127.0.0.1' port='8089'><File_Name>fw.bin</File_Name><File_MD5>fw.md5</File_MD5></FW_File></GET_FW_UPDATE></SERVER_COMMAND>";
             try
             {
-                Assert.Contains("<result>OK</result>", servidor.Pedir("<SERVER_COMMAND><GET_FW_UPDATE target='CP'><FW_File user='u' pwd='p' transfertype='HTTP' servername='127.0.0.1' port='8089'><File_Name>fw.bin</File_Name><File_MD5>fw.md5</File_MD5></FW_File></GET_FW_UPDATE></SERVER_COMMAND>"));
+                Assert.Contains("<result>OK</result>", servidor.Pedir(pedido));
                 p.Responder(System.Windows.Forms.DialogResult.OK);
                 Assert.Contains("<ID>1006</ID>", servidor.Siguiente());
                 Assert.Contains("<ID>1000</ID>", servidor.Siguiente());
-                Assert.Equal("FIRMWARE 2.0", File.ReadAllText(Programa.Carpeta + "almacenxml\\fw.bin"));
-                Assert.Equal("0123456789abcdef", File.ReadAllText(Programa.Carpeta + "almacenxml\\fw.md5"));
+                Assert.Equal(imagen, File.ReadAllBytes(Programa.Carpeta + "almacenxml\\fw.bin"));
+                Assert.StartsWith("42c84f65", File.ReadAllText(Programa.Carpeta + "almacenxml\\fw.md5"));
+                // An image whose sum is not the one in the .md5 file is reported as SumError, not OK.
+                File.WriteAllText(Path.Combine(carpeta, "fw.md5"), "0123456789abcdef0123456789abcdef");
+                Assert.Contains("<result>OK</result>", servidor.Pedir(pedido));
+                p.Responder(System.Windows.Forms.DialogResult.OK);
+                Assert.Contains("<ID>1006</ID>", servidor.Siguiente());
+                Assert.Contains("<ID>1004</ID>", servidor.Siguiente());
             }
             finally { http.Kill(); }
         }
