@@ -508,6 +508,7 @@ namespace WCE_CHAdeMO
                     regist2.SetValue("IpAddress", nUD_IP1.Value.ToString() + "." + nUD_IP2.Value.ToString() + "." + nUD_IP3.Value.ToString() + "." + nUD_IP4.Value.ToString());
                     regist2.SetValue("SubNetMask", nUD_mask1.Value.ToString() + "." + nUD_mask2.Value.ToString() + "." + nUD_mask3.Value.ToString() + "." + nUD_mask4.Value.ToString());
                     regist2.SetValue("DefaultGateway", nUD_GWay1.Value.ToString() + "." + nUD_GWay2.Value.ToString() + "." + nUD_GWay3.Value.ToString() + "." + nUD_GWay4.Value.ToString());
+                    regist2.SetValue("DNS", nUD_DNS1.Value.ToString() + "." + nUD_DNS2.Value.ToString() + "." + nUD_DNS3.Value.ToString() + "." + nUD_DNS4.Value.ToString());
                 }
                 regist2.Close();    // la clave llega al almacen del registro antes de RegSave.bat y del reinicio
 

@@ -30,12 +30,13 @@ namespace WCE_CHAdeMO.Tests
         [Fact]
         public void APPLYDeETHEscribeElRegistroYReiniciaConOSinDHCP()
         {
-            decimal[] ip = { 10, 1, 2, 30 }, mascara = { 255, 255, 255, 0 }, pasarela = { 10, 1, 2, 1 };
+            decimal[] ip = { 10, 1, 2, 30 }, mascara = { 255, 255, 255, 0 }, pasarela = { 10, 1, 2, 1 }, dns = { 8, 8, 4, 4 };
             for (int i = 0; i < 4; i++)
             {
                 Valor("nUD_IP" + (i + 1), ip[i]);
                 Valor("nUD_mask" + (i + 1), mascara[i]);
                 Valor("nUD_GWay" + (i + 1), pasarela[i]);
+                Valor("nUD_DNS" + (i + 1), dns[i]);
             }
             File.Delete(Programa.Ejecutados);
             p.PulsarYResponder("cB_ApplyETHcfg", DialogResult.OK);
@@ -43,6 +44,7 @@ namespace WCE_CHAdeMO.Tests
             Assert.Equal("10.1.2.30", Guardado("IpAddress"));
             Assert.Equal("255.255.255.0", Guardado("SubNetMask"));
             Assert.Equal("10.1.2.1", Guardado("DefaultGateway"));
+            Assert.Equal("8.8.4.4", Guardado("DNS"));
             Assert.True(Programa.Esperar(() => File.Exists(Programa.Ejecutados) && File.ReadAllText(Programa.Ejecutados) == "RegSave.bat\nReboot.bat\n"), "RegSave.bat and Reboot.bat did not run");
 
             p.Pulsar("cB_DHCPenabled");
