@@ -318,8 +318,6 @@ public void descarga_HTTP()
 
             
             FileStream ficheroStream1 = new FileStream(destino_principal, FileMode.Create);
-            StreamReader sr1 = new StreamReader(resStream3);
-            StreamWriter sw1 = new StreamWriter(ficheroStream1);
 
 
 
@@ -351,8 +349,6 @@ public void descarga_HTTP()
 
 
             // cierro stream asociados a peticion 2
-            sr1.Close();
-            sw1.Close();
             resStream3.Close();
             ficheroStream1.Close();
 
@@ -375,9 +371,11 @@ public void descarga_HTTP()
 
 
             // escribo el contenido en el fichero
+            string suma = "";
             try
             {
-                swmd5.Write(srmd5.ReadToEnd());
+                suma = srmd5.ReadToEnd();
+                swmd5.Write(suma);
             }
             catch
             {
@@ -396,19 +394,13 @@ public void descarga_HTTP()
             ficheroStreammd5.Close();
 
             // la suma MD5 del fichero guardado ha de ser la que trae el fichero .md5
-            if (descarga_ok)
+            if (descarga_ok && !suma.Trim().ToLower().StartsWith(ProgramMINOVAN.estados.getMD5_de_File(destino_principal)))
             {
-                StreamReader srsuma = new StreamReader(destino_md5);
-                string suma = srsuma.ReadToEnd().Trim().ToLower();
-                srsuma.Close();
-                if (!suma.StartsWith(ProgramMINOVAN.estados.getMD5_de_File(destino_principal)))
-                {
-                    descarga_ok = false;
-                    Crear_XML_de_GET_FW_UPDATE_STATUS_1004_OBJ();
-                    ProgramMINOVAN.ultimo_comando_enviado = "GET_FW_UPDATE_STATUS_1004";
-                    Form1.f2.TextoLabelInfo9(ProgramMINOVAN.ultimo_comando_enviado);
-                    Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
-                }
+                descarga_ok = false;
+                Crear_XML_de_GET_FW_UPDATE_STATUS_1004_OBJ();
+                ProgramMINOVAN.ultimo_comando_enviado = "GET_FW_UPDATE_STATUS_1004";
+                Form1.f2.TextoLabelInfo9(ProgramMINOVAN.ultimo_comando_enviado);
+                Enviar_msg_XML_2(ProgramMINOVAN.ClienteTCP);
             }
 
             if (descarga_ok)
